@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace MSVMHealthMonitor
+{
+    /// <summary>
+    /// Adds nothing, so it behaves exactly like a standard TreeView.
+    /// </summary>
+    class CustomTreeView : TreeView
+    {
+    }
+}
