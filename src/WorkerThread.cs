@@ -37,7 +37,7 @@ namespace MSVMHealthMonitor
 		public  string Machinename;
 		public VMHostDetails vmhd;
 		public ManagementScope scope;				// management scope for connection
-		private bool stopExecution;					// to stop execution - 
+		public bool stopExecution;					// to stop execution - 
 		public  Hashtable vmDetails = new Hashtable();	// hash table for storing the vm details
 		public  Hashtable vmHostDetails = new Hashtable();  // hash table for storing the host details
 		private bool firstTime = true;
@@ -1957,6 +1957,9 @@ namespace MSVMHealthMonitor
 					{				
 						this.dataRefreshed(vmhd);
 					}
+					// The baselines are taken, so the next pass reuses the data holders.
+					vmhd.firstTime = false;
+					foreach(VMData v in vmhd.VmList) v.firstTime = false;
 					
 				}
 				catch(NullReferenceException e)
