@@ -153,8 +153,8 @@ namespace MSVMHealthMonitor
                 LogicalDisk ld = (LogicalDisk)obj;
                 freeSize += ld.FreeSpace;
                 totalSize += ld.Size;
-                readRate += getRateForPerformanceCounter(ld.DiskReadBytes, ld.timestamp_PerfTime2, ld.timestamp_PerfTime1, 1000);
-                writeRate += getRateForPerformanceCounter(ld.DiskWriteBytes, ld.timestamp_PerfTime2, ld.timestamp_PerfTime1, 1000);
+                readRate += getRateForPerformanceCounter(ld.DiskReadBytes, ld.timestamp_PerfTime2, ld.timestamp_PerfTime1, 10000000);
+                writeRate += getRateForPerformanceCounter(ld.DiskWriteBytes, ld.timestamp_PerfTime2, ld.timestamp_PerfTime1, 10000000);
 
             }
 
@@ -194,8 +194,8 @@ namespace MSVMHealthMonitor
             foreach (Object obj in hostnetworkData.NetworkInterfaceList)
             {
                 NetworkInterface ni = (NetworkInterface)obj;
-                rx += getRateForPerformanceCounter(ni.BytesReceived, ni.timestamp_PerfTime2, ni.timestamp_PerfTime1, 1000);
-                tx += getRateForPerformanceCounter(ni.BytesSent,ni.timestamp_PerfTime2,ni.timestamp_PerfTime1,1000);
+                rx += getRateForPerformanceCounter(ni.BytesReceived, ni.timestamp_PerfTime2, ni.timestamp_PerfTime1, 10000000);
+                tx += getRateForPerformanceCounter(ni.BytesSent,ni.timestamp_PerfTime2,ni.timestamp_PerfTime1,10000000);
             }
             // The per-second byte totals are turned into bits to match the "b/s" suffix. For
             // example, 1500 B/s becomes 12000 b/s, which is shown as 11.72 Kb/s.

@@ -1294,25 +1294,23 @@ namespace MSVMHealthMonitor
 									disk.timestamp_PerfTime2 = Convert.ToUInt64(properties["Timestamp_Sys100NS"].Value.ToString());
 								}
 									
-								ulong readTotal     = Convert.ToUInt64(properties["ReadBytesPersec"].Value.ToString());
-								ulong writeTotal    = Convert.ToUInt64(properties["WriteBytesPersec"].Value.ToString());
+								ulong readTotal     = 0;
+								ulong writeTotal    = 0;
 								disk.ReadBytes    = Convert.ToUInt64(properties["ReadBytesPersec"].Value.ToString());
 								disk.WriteBytes   = Convert.ToUInt64(properties["WriteBytesPersec"].Value.ToString());
 
 								foreach(string key in vd.diskData.DiskList.Keys)
 								{
 									VMDisk ls		 = (VMDisk)vd.diskData.DiskList[key];
-									readTotal       += getRateForPerformanceCounter(ls.ReadBytes, ls.timestamp_PerfTime2, ls.timestamp_PerfTime1, 1000);
-									writeTotal      += getRateForPerformanceCounter(ls.WriteBytes, ls.timestamp_PerfTime2, ls.timestamp_PerfTime1, 1000);
+									readTotal       += getRateForPerformanceCounter(ls.ReadBytes, ls.timestamp_PerfTime2, ls.timestamp_PerfTime1, 10000000);
+									writeTotal      += getRateForPerformanceCounter(ls.WriteBytes, ls.timestamp_PerfTime2, ls.timestamp_PerfTime1, 10000000);
 
 								}
-								// The interval is divided by 1000 in integer arithmetic. A span
-								// under 1000 ticks makes the divisor zero, and the empty catch
-								// then skips this instance.
-								vmH["readsPerSec"]   = (readTotal/((disk.timestamp_PerfTime2 - disk.timestamp_PerfTime1)/1000));
-								vmH["writesPerSec"]  = (writeTotal/((disk.timestamp_PerfTime2 - disk.timestamp_PerfTime1)/1000));
-								vmH["readsPerSecUnit"] = getDiskUnitByRate(readTotal/((disk.timestamp_PerfTime2 - disk.timestamp_PerfTime1)/1000), "B/s");
-								vmH["writesPerSecUnit"] = getDiskUnitByRate(writeTotal/((disk.timestamp_PerfTime2 - disk.timestamp_PerfTime1)/1000), "B/s");
+								// The totals are already per second, so they are only scaled to their unit.
+								vmH["readsPerSec"]   = getDiskCounterForUnit(readTotal, getDiskUnit(readTotal));
+								vmH["writesPerSec"]  = getDiskCounterForUnit(writeTotal, getDiskUnit(writeTotal));
+								vmH["readsPerSecUnit"] = getDiskUnitByRate(readTotal, "B/s");
+								vmH["writesPerSecUnit"] = getDiskUnitByRate(writeTotal, "B/s");
 									
 							}
 							catch {}
@@ -1737,11 +1735,11 @@ namespace MSVMHealthMonitor
 								// Network Rx and Tx are at bytes/sec
 								ulong networkTotal				= vmNetworkData.NetworkRx + vmNetworkData.NetworkTx;
 								ulong rx						= getRateForPerformanceCounter(vmNetworkData.NetworkRx, vmNetworkData.timestamp_PerfTime2, 
-																	vmNetworkData.timestamp_PerfTime1, 1000);
+																	vmNetworkData.timestamp_PerfTime1, 10000000);
 								ulong tx						= getRateForPerformanceCounter(vmNetworkData.NetworkTx, vmNetworkData.timestamp_PerfTime2, 
-																	vmNetworkData.timestamp_PerfTime1, 1000);
+																	vmNetworkData.timestamp_PerfTime1, 10000000);
 								ulong netDropped				= getRateForPerformanceCounter(networkTotal, vmNetworkData.timestamp_PerfTime2, 
-																	vmNetworkData.timestamp_PerfTime1, 1000);
+																	vmNetworkData.timestamp_PerfTime1, 10000000);
 							
 								rx                              = rx * 8;
 								tx                              = tx * 8;
@@ -1807,11 +1805,11 @@ namespace MSVMHealthMonitor
 								
 									ulong networkTotal			= vmNetworkData.NetworkRx + vmNetworkData.NetworkTx;
 									ulong rx					= getRateForPerformanceCounter(vmNetworkData.NetworkRx, vmNetworkData.timestamp_PerfTime2, 
-																	vmNetworkData.timestamp_PerfTime1, 1000);
+																	vmNetworkData.timestamp_PerfTime1, 10000000);
 									ulong tx					= getRateForPerformanceCounter(vmNetworkData.NetworkTx, vmNetworkData.timestamp_PerfTime2, 
-																	vmNetworkData.timestamp_PerfTime1, 1000);
+																	vmNetworkData.timestamp_PerfTime1, 10000000);
 									ulong netDropped			= getRateForPerformanceCounter(networkTotal, vmNetworkData.timestamp_PerfTime2, 
-																	vmNetworkData.timestamp_PerfTime1, 1000);
+																	vmNetworkData.timestamp_PerfTime1, 10000000);
 								
 									rx                          = rx * 8;
 									tx                          = tx * 8;
@@ -1896,10 +1894,10 @@ namespace MSVMHealthMonitor
 							size			= size + logDisk.Size;							
 							d1		 += getRateForPerformanceCounter(logDisk.DiskReadBytes,
 								logDisk.timestamp_PerfTime2,
-								logDisk.timestamp_PerfTime1, 1000);
+								logDisk.timestamp_PerfTime1, 10000000);
 							d2		 += getRateForPerformanceCounter(logDisk.DiskWriteBytes,
 								logDisk.timestamp_PerfTime2,
-								logDisk.timestamp_PerfTime1, 1000);			
+								logDisk.timestamp_PerfTime1, 10000000);			
 						}
 						vmHostDetails["freeStorage"]			= getDiskCounterForUnit(space, getDiskUnit(space)).ToString();
 						vmHostDetails["totalStorage"]			= getDiskCounterForUnit(size, getDiskUnit(size)).ToString();
@@ -1930,10 +1928,10 @@ namespace MSVMHealthMonitor
 						{
 							rx							  += getRateForPerformanceCounter(inter.BytesReceived,
 								inter.timestamp_PerfTime2,
-								inter.timestamp_PerfTime1, 1000);
+								inter.timestamp_PerfTime1, 10000000);
 							tx							  += getRateForPerformanceCounter(inter.BytesSent,
 								inter.timestamp_PerfTime2,
-								inter.timestamp_PerfTime1, 1000);
+								inter.timestamp_PerfTime1, 10000000);
 						}		
 						rx                            = rx * 8;
 						tx                            = tx * 8;
@@ -2315,9 +2313,9 @@ namespace MSVMHealthMonitor
 				double t1 = Convert.ToDouble(ts1);
 				double fpx = Convert.ToDouble(fpt);
 
-				// The timestamps are in 100 ns ticks, and fpt divides them down, so with fpt =
-				// 1000 the divisor is the interval in 100 µs steps. Example: a counter of 50,000
-				// over a 10,000,000-tick interval with fpt 1000 gives 50,000 / 10,000 = 5.
+				// The timestamps are in 100 ns ticks, and fpt is the ticks in a second, so the
+				// divisor is the interval in seconds. Example: a counter of 50,000 over a
+				// 10,000,000-tick interval with fpt 10,000,000 gives 50,000 a second.
 				rate = xn/((t2 - t1)/fpx);
 				// When the counter and the interval are both zero, the result is 0/0, which is
 				// NaN. In that case the rate is reported as 0.

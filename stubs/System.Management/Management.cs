@@ -55,12 +55,11 @@ namespace System.Management
         public ObjectQuery Query { get; set; }
 
         /// <summary>
-        /// Runs the query now, connecting the scope first if it is not yet connected.
+        /// Runs the query now on the host file as it is now.
         /// </summary>
         public ManagementObjectCollection Get()
         {
-            if (scope.Namespace == null)
-                scope.Connect();
+            scope.Connect();
             return new ManagementObjectCollection(WmiHost.Query(scope.Namespace, Query.QueryString));
         }
     }

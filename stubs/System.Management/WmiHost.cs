@@ -15,7 +15,6 @@ namespace System.Management
 {
     internal class WmiHost
     {
-        internal XmlElement Root;
 
         internal static string Folder
         {
