@@ -75,7 +75,7 @@ namespace MSVMHealthMonitor
             worker.dataRefreshed += delegate(VMHostDetails details) { onWindowThread(worker, delegate { showHostData(details); }); };
 
             HostGUIComponent hostView = new HostGUIComponent();
-            hostView.Location = new Point(207, 40);
+            hostView.Location = new Point(hostTree.Right, hostTree.Top);
             hostView.Visible = false;
             this.Controls.Add(hostView);
             hostViews[vmhd.HostName] = hostView;
