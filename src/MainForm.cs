@@ -174,6 +174,20 @@ namespace MSVMHealthMonitor
             }
         }
 
+        /// <summary>
+        /// Opens the report of the selected host from its worker's tables.
+        /// </summary>
+        private void reportButton_Click(object sender, EventArgs e)
+        {
+            foreach (WorkerThread worker in workers.Keys)
+            {
+                if (worker.hostName == selectedHost && worker.vmhd != null && !worker.vmhd.firstTime)
+                {
+                    new ReportForm(worker.vmHostDetails, worker.vmDetails).Show();
+                }
+            }
+        }
+
         private void settingsButton_Click(object sender, EventArgs e)
         {
             serverSettings.populateDetails(hostList);
@@ -260,6 +274,7 @@ namespace MSVMHealthMonitor
             this.refreshButton.Click += new EventHandler(this.refreshButton_Click);
             this.reportButton.Name = "reportButton";
             this.reportButton.Enabled = false;
+            this.reportButton.Click += new EventHandler(this.reportButton_Click);
             // 
             // hostTree
             // 

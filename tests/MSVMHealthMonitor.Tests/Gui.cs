@@ -50,9 +50,10 @@ namespace MSVMHealthMonitor.Tests
         /// <summary>
         /// Runs the action while a timer closes every message box it opens; returns their texts.
         /// </summary>
-        public static List<string> Answering(Action action)
+        public static List<string> Answering(Action action, Action<Form> onOtherForm = null)
         {
             List<string> texts = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += delegate
@@ -68,6 +69,10 @@ namespace MSVMHealthMonitor.Tests
                     {
                         texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                         f.Close();
+                    }
+                    else if (onOtherForm != null && f.Modal && seen.Add(f))
+                    {
+                        onOtherForm(f);
                     }
                 }
             };
