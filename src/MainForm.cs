@@ -91,8 +91,12 @@ namespace MSVMHealthMonitor
         {
             foreach (DictionaryEntry de in workers)
             {
+                // A worker in the middle of a pass ends it and stops; only a waiting one is woken.
                 ((WorkerThread)de.Key).stopExecution = true;
-                ((Thread)de.Value).Interrupt();
+                if (((WorkerThread)de.Key).isThreadWaiting())
+                {
+                    ((Thread)de.Value).Interrupt();
+                }
             }
             workers.Clear();
             foreach (HostGUIComponent hostView in hostViews.Values)

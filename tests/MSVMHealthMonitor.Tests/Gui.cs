@@ -72,7 +72,8 @@ namespace MSVMHealthMonitor.Tests
                     }
                     else if (onOtherForm != null && f.Modal && seen.Add(f))
                     {
-                        onOtherForm(f);
+                        // Run after this tick, so the timer goes on closing the boxes it opens.
+                        f.BeginInvoke(onOtherForm, f);
                     }
                 }
             };
