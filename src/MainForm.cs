@@ -117,7 +117,7 @@ namespace MSVMHealthMonitor
         {
             try
             {
-                if (!IsDisposed)
+                if (!IsDisposed && workers.ContainsKey(worker))
                 {
                     Invoke((MethodInvoker)delegate
                     {

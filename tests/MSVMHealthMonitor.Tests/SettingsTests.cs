@@ -33,6 +33,8 @@ namespace MSVMHealthMonitor.Tests
                 Assert.Equal(50, GeneralUtil.getCpuWarning());
                 Assert.Equal(10, GeneralUtil.getRefreshInterval());
                 Assert.True(Gui.Find<System.Windows.Forms.Button>(form, "refreshButton").Enabled);
+                // The worker hands its events to this thread: let its first pass end first.
+                Assert.True(Gui.Pump(() => MonitorTests.Worker(form).isThreadWaiting(), 30));
                 form.Close();
             }
         }
