@@ -1,13 +1,12 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace MSVMHealthMonitor
 {
     /// <summary>
-    /// A text box drawn with a one-pixel border in BorderColor. TextType "Numerical" takes digits
-    /// only; "Percentage" takes digits only and fails validation above 100; "Normal" takes any text.
+    /// A text box drawn with a one-pixel border in BorderColor. TextType "Numerical" and
+    /// "Percentage" take digits only; "Normal" takes any text.
     /// </summary>
     public class TextBoxUserControl : UserControl
     {
@@ -22,7 +21,6 @@ namespace MSVMHealthMonitor
             this.textBox.Location = new Point(2, 2);
             this.textBox.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
             this.textBox.KeyPress += new KeyPressEventHandler(this.textBox_KeyPress);
-            this.textBox.Validating += new CancelEventHandler(this.textBox_Validating);
             this.Controls.Add(this.textBox);
             this.Padding = new Padding(1);
         }
@@ -91,16 +89,6 @@ namespace MSVMHealthMonitor
             if (!textType.Equals("Normal") && !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar))
             {
                 e.Handled = true;
-            }
-        }
-
-        private void textBox_Validating(object sender, CancelEventArgs e)
-        {
-            if (textType.Equals("Percentage") && textBox.Text.Trim().Length > 0 &&
-                Convert.ToInt32(textBox.Text.Trim()) > 100)
-            {
-                GeneralUtil.CustomMessage("Please enter a percentage from 0 to 100.");
-                e.Cancel = true;
             }
         }
     }

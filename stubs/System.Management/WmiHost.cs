@@ -107,9 +107,7 @@ namespace System.Management
             foreach (XmlElement p in e.SelectNodes("property"))
             {
                 XmlNodeList items = p.SelectNodes("item");
-                if (p.HasAttribute("null"))
-                    values[p.GetAttribute("name")] = null;
-                else if (items.Count > 0)
+                if (items.Count > 0)
                 {
                     string[] array = new string[items.Count];
                     for (int i = 0; i < items.Count; i++)

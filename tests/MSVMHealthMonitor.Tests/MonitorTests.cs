@@ -132,7 +132,9 @@ namespace MSVMHealthMonitor.Tests
                 RefreshOnce(form);
                 Assert.StartsWith("Updated", status.Text);
                 Assert.Equal(2, Worker(form).vmhd.VmList.Count);
-                Assert.Equal("40", ((Hashtable)Worker(form).vmDetails[Vm1])["cpuUsage"].ToString());
+                Hashtable web = (Hashtable)Worker(form).vmDetails[Vm1];
+                Assert.Equal("40", web["cpuUsage"].ToString());
+                Assert.Equal("400 KB/s", web["readsPerSec"] + "" + web["readsPerSecUnit"]);
 
                 Gui.Host("127.0.0.6", HostXml("Microsoft Windows Server 2012 R2 Standard", Vm("Web", Vm1, "2"), ""));
                 RefreshOnce(form);
