@@ -40,7 +40,7 @@ namespace MSVMHealthMonitor.Tests
                 Inst("Win32_PerfRawData_Tcpip_NetworkInterface", Prop("Name", "Eth [1]"), Rate("BytesSentPerSec", "250000"), Rate("BytesReceivedPerSec", "1250000")) +
                 Inst("Win32_PerfRawData_HvStats_HyperVHypervisorVirtualProcessor", Prop("Name", "_Total"), Rate("PercentGuestRunTime", "3000000"), Rate("PercentHypervisorRunTime", "1000000")) +
                 Inst("Win32_PerfRawData_HvStats_HyperVHypervisorVirtualProcessor", Prop("Name", "Web:Hv VP 0"), Rate("PercentGuestRunTime", "3000000"), Rate("PercentHypervisorRunTime", "1000000")) +
-                Inst("Win32_PerfRawData_IdePerfProvider_HyperVVirtualIDEControllerEmulated", Prop("Name", "Web:Ide Controller"), Rate("ReadBytesPersec", "409600"), Rate("WriteBytesPersec", "204800")) +
+                Inst("Win32_PerfRawData_IdePerfProvider_HyperVVirtualIDEControllerEmulated", Prop("Name", "Web:Ide Controller"), Rate("ReadBytesPersec", "10000000"), Rate("WriteBytesPersec", "204800")) +
                 Inst("Win32_PerfRawData_HvStats_HyperVHypervisorPartition", Prop("Name", "Web:HvPt"), Prop("Value1GGPApages", "1"), Prop("Value2MGPApages", "0"), Prop("Value4KGPApages", "0"), Prop("DepositedPages", "0")) +
                 Inst("Win32_PerfFormattedData_NvspNicStats_HyperVVirtualNetworkAdapter", Prop("Name", "Web_Adapter_" + Vm1), Prop("BytesReceivedPersec", "131072"), Prop("BytesSentPersec", "65536")) +
                 "</namespace><namespace name='root\\virtualization'>" +
@@ -134,7 +134,7 @@ namespace MSVMHealthMonitor.Tests
                 Assert.Equal(2, Worker(form).vmhd.VmList.Count);
                 Hashtable web = (Hashtable)Worker(form).vmDetails[Vm1];
                 Assert.Equal("40", web["cpuUsage"].ToString());
-                Assert.Equal("400 KB/s", web["readsPerSec"] + "" + web["readsPerSecUnit"]);
+                Assert.Equal("9.54 MB/s", web["readsPerSec"] + "" + web["readsPerSecUnit"]);
 
                 Gui.Host("127.0.0.6", HostXml("Microsoft Windows Server 2012 R2 Standard", Vm("Web", Vm1, "2"), ""));
                 RefreshOnce(form);
