@@ -843,8 +843,8 @@ namespace MSVMHealthMonitor
 						foreach(VMData vm in vmhd.VmList)
 						{
 							// The flag is set when the VM is still present in the current query.
-							// Only VMs missing from the query are dropped from the list and from
-							// both lookup tables.
+							// Only VMs missing from the query are dropped from the list, from
+							// both lookup tables and from the report table.
 							bool removable				= false;
 							foreach(string s in tempVmNameList)
 							{
@@ -861,6 +861,7 @@ namespace MSVMHealthMonitor
 								// both keys must be removed.
 								vmDict.Remove(vm.GuestOSName);
 								hashByVM.Remove(vm.Name);
+								vmDetails.Remove(vm.Name);
 								removableVmList.Add(vm);
 							}
 						}
@@ -971,7 +972,7 @@ namespace MSVMHealthMonitor
 								{
 									ulong vmUpTime					= Convert.ToUInt64(properties["OnTimeInMilliSeconds"].Value.ToString());
 									DateTime startTime				= getTimeDifference(vmUpTime);			
-									vd.OnTimeMilliSeconds			= startTime.ToString("MM/dd/yyyy hh:mm:ss tt");
+									vd.OnTimeMilliSeconds			= vmUpTime.ToString();
 								
 									// to tackle multiple vms with same GOS name
 									if (!hashByVM.ContainsKey(properties["Name"].Value.ToString()))
@@ -1007,7 +1008,7 @@ namespace MSVMHealthMonitor
 								// uptime
 								ulong vmUpTime2					= Convert.ToUInt64(properties["OnTimeInMilliSeconds"].Value.ToString());
 								DateTime startTime2				= getTimeDifference(vmUpTime2);							
-								vd.OnTimeMilliSeconds			= startTime2.ToString("MM/dd/yyyy hh:mm:ss tt");
+								vd.OnTimeMilliSeconds			= vmUpTime2.ToString();
 								vmHashTable["bootUpTime"]		= startTime2.ToString("MM/dd/yyyy hh:mm:ss tt");
 
 								if(osNameFlag.IndexOf("2008") != -1 || (osNameFlag.IndexOf("2012") != -1 && osNameFlag.IndexOf("2012 R2") == -1))
@@ -1645,13 +1646,11 @@ namespace MSVMHealthMonitor
 											vmNetworkData = vd.NetworkData;
 										}
 
-										vmNetworkData.NetworkRx = Convert.ToUInt64(properties["BytesReceivedPersec"].Value.ToString());
-										vmNetworkData.NetworkTx = Convert.ToUInt64(properties["BytesSentPersec"].Value.ToString());
-									
-										ulong numNet			= vmNetworkData.NetworkRx + vmNetworkData.NetworkTx;
-
-										ulong rx                = vmNetworkData.NetworkRx;
-										ulong tx                = vmNetworkData.NetworkTx;
+										// The formatted counters are already rates, so they are
+										// read as they are and not as differences of readings.
+										ulong rx                = Convert.ToUInt64(properties["BytesReceivedPersec"].Value.ToString());
+										ulong tx                = Convert.ToUInt64(properties["BytesSentPersec"].Value.ToString());
+										ulong numNet			= rx + tx;
 										// Multiplying by 8 converts bytes per second into the bits
 										// per second shown with "b/s".
 										rx                      = rx * 8;

@@ -15,9 +15,9 @@ namespace MSVMHealthMonitor.Tests
         static string Rate(string name, string rate) { return "<property name='" + name + "' rate='" + rate + "' />"; }
         static string Inst(string cls, params string[] props) { return "<instance class='" + cls + "'>" + string.Concat(props) + "</instance>"; }
 
-        static string Vm(string element, string name, string state)
+        static string Vm(string element, string name, string state, string onTime = "60000")
         {
-            return Inst("Msvm_ComputerSystem", Prop("ElementName", element), Prop("Name", name), Prop("EnabledState", state), Prop("OnTimeInMilliSeconds", "60000"));
+            return Inst("Msvm_ComputerSystem", Prop("ElementName", element), Prop("Name", name), Prop("EnabledState", state), Prop("OnTimeInMilliSeconds", onTime));
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace MSVMHealthMonitor.Tests
                 "</namespace></host>";
         }
 
-        public static readonly string TwoVms = Vm("Web", Vm1, "2") + Vm("Backup", Vm2, "3");
+        public static readonly string TwoVms = Vm("Web", Vm1, "2") + Vm("Backup", Vm2, "3", "0");
 
         /// <summary>Connects the main window to the host and waits for the first pass.</summary>
         public static MainForm Monitor(string host)
@@ -123,9 +123,10 @@ namespace MSVMHealthMonitor.Tests
         }
 
         [Fact]
-        public void RefreshRunsASecondPassThatKeepsTheVmsAndDropsAVmGoneFromTheHost()
+        public void RefreshKeepsTheVmFiguresAndFollowsAVmThatStartsLeavesAndComesBack()
         {
-            Gui.Host("127.0.0.6", HostXml("Microsoft Windows Server 2012 R2 Standard", TwoVms, ""));
+            const string R2 = "Microsoft Windows Server 2012 R2 Standard";
+            Gui.Host("127.0.0.6", HostXml(R2, TwoVms, ""));
             using (MainForm form = Monitor("127.0.0.6"))
             {
                 Label status = Gui.Find<Label>(form, "statusLabel");
@@ -135,14 +136,30 @@ namespace MSVMHealthMonitor.Tests
                 Hashtable web = (Hashtable)Worker(form).vmDetails[Vm1];
                 Assert.Equal("40", web["cpuUsage"].ToString());
                 Assert.Equal("9.54 MB/s", web["readsPerSec"] + "" + web["readsPerSecUnit"]);
+                Assert.Equal("1024 Kb/s", web["rxBytes"] + "" + web["rxUnit"]);
 
-                Gui.Host("127.0.0.6", HostXml("Microsoft Windows Server 2012 R2 Standard", Vm("Web", Vm1, "2"), ""));
+                // Backup, off at the first pass, is started with a processor of its own.
+                Gui.Host("127.0.0.6", HostXml(R2, Vm("Web", Vm1, "2") + Vm("Backup", Vm2, "2", "3600000") +
+                    Inst("Msvm_Processor", Prop("SystemName", Vm2), Prop("ElementName", "Processor"), Prop("DeviceID", "Microsoft:CPU\\0"), Prop("LoadPercentage", "50")), ""));
+                RefreshOnce(form);
+                Hashtable backup = (Hashtable)Worker(form).vmDetails[Vm2];
+                Assert.Equal("1 cores at 50", backup["cpuCores"] + " cores at " + backup["cpuUsage"]);
+
+                Gui.Host("127.0.0.6", HostXml(R2, Vm("Web", Vm1, "2"), ""));
                 RefreshOnce(form);
                 Assert.StartsWith("Updated", status.Text);
                 TreeNode hostNode = Gui.Find<CustomTreeView>(form, "hostTree").Nodes["127.0.0.6"];
                 Assert.Single(hostNode.Nodes);
                 Assert.Equal("1", Gui.Find<Label>(View(form), "vmNumber").Text);
                 Assert.False(Worker(form).vmhd.anyRemovedNodes);
+                Assert.False(Worker(form).vmDetails.ContainsKey(Vm2));
+
+                Gui.Host("127.0.0.6", HostXml(R2, TwoVms, ""));
+                RefreshOnce(form);
+                Assert.StartsWith("Updated", status.Text);
+                Assert.Equal(2, hostNode.Nodes.Count);
+                Assert.Equal("2", Gui.Find<Label>(View(form), "vmNumber").Text);
+                Assert.Equal("Powered Off", ((Hashtable)Worker(form).vmDetails[Vm2])["powerStatus"]);
                 form.Close();
             }
         }
