@@ -55,6 +55,8 @@ namespace MSVMHealthMonitor
         {
             processorTime_old = processorTime_new;
             timeStamp_Sys100NS_old = timeStamp_Sys100NS_new;
+            processorTime_new = pt;
+            timeStamp_Sys100NS_new = ts;
         }
 
         /// <summary>

@@ -65,9 +65,10 @@ namespace MSVMHealthMonitor
 
             // hostMutex is static, so one lock covers every instance, and it is held for the whole
             // update. It must be released on this same thread, because a Mutex is owned by the
-            // thread that took it.
+            // thread that took it, even when a figure below throws.
             hostMutex.WaitOne();
-            
+            try
+            {
             // Display the Operating System
             osName.Text = vmhd.OsName.Trim();
             toolTip1.SetToolTip(osName, vmhd.OsName.Trim());
@@ -126,9 +127,10 @@ namespace MSVMHealthMonitor
             ulong guest = Convert.ToUInt64(hostcpuData.PercentGuestRunTime);
             // The hypervisor share is taken from raw run times and the guest share is the
             // remainder, so the two always add to 100. For example, 25 and 75 give 25.0 and 75.0.
-            double hypervPercent = (hyperv * 100.0) / (hyperv + guest);
+            // With no run time at all both are 0.
+            double hypervPercent = (hyperv + guest) == 0 ? 0 : (hyperv * 100.0) / (hyperv + guest);
             hypervPercent = Math.Round(hypervPercent, 2);
-            double gestPercent = 100.00 - hypervPercent;
+            double gestPercent = (hyperv + guest) == 0 ? 0 : 100.00 - hypervPercent;
 
             vmHostDetails["cpuGuest"] = gestPercent;
             cpuUsageControl1.HyperV = Convert.ToUInt64(hostcpuData.PercentHypervisorRunTime);
@@ -209,7 +211,11 @@ namespace MSVMHealthMonitor
             //Store results for report generation
             vmHostDetails["txBytes"] = getDiskCounterForUnit(tx, getDiskUnit(tx));
             vmHostDetails["rxBytes"] = getDiskCounterForUnit(rx, getDiskUnit(rx));
-            hostMutex.ReleaseMutex();
+            }
+            finally
+            {
+                hostMutex.ReleaseMutex();
+            }
 
         }
 

@@ -23,7 +23,8 @@ namespace MSVMHealthMonitor
 	public class ReportForm : Form
 	{
 		/// <summary>
-		/// Set by the preview render. It stays 0 until the preview has painted.
+		/// Set by the preview render, then by the print render for the page it prints. It stays 0
+		/// until the preview has painted.
 		/// </summary>
 		int noOfPages;
 		/// <summary>
@@ -521,7 +522,6 @@ namespace MSVMHealthMonitor
 						document.Save(dlg.FileName);
 					}
 
-					gfx.DrawImage(XPdfForm.FromFile(dlg.FileName), new PdfSharp.Drawing.XRect(100, 0, 100, 100 * Math.Sqrt(2)));
 					document.Close();
 					document.Dispose();
 					// This path returns the suggested name without folder or extension, not the
@@ -742,9 +742,8 @@ namespace MSVMHealthMonitor
 					curgfx.DrawString("The VM \"" + item["osName"].ToString() + "\" is " + item["powerStatus"].ToString() + " - No Data Available", fontSummaryHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height1));
 				}
 				// noOfPages is the preview's final height in pages of 370, rounded up: 740 gives 2
-				// and 741 gives 3. It is measured with the preview's row spacing. pd_PrintPage
-				// relies on it for HasMorePages, so the page count for printing comes from the
-				// last preview paint.
+				// and 741 gives 3. It is measured with the preview's row spacing. The print render
+				// sets its own count before pd_PrintPage reads it for HasMorePages.
 				if (noOfPagesBool)
 				{
 					if (height1 % 370 == 0)
@@ -772,7 +771,10 @@ namespace MSVMHealthMonitor
 
 		private void reportSaveLabel_Click(object sender, EventArgs e)
 		{
-			ReportForServer(false);
+			if ("1".Equals(ReportForServer(false)))
+			{
+				MessageBox.Show("The report could not be saved as pdf");
+			}
 		}
 
 		private void reportSendLabel_Click(object sender, EventArgs e)
@@ -1212,14 +1214,16 @@ namespace MSVMHealthMonitor
 						height1 = 20;
 						pageNumber++;
 					}
+					height1 = height1 + 10;
 					if (pageNumber == PageNO)
 					{
-						height1 = height1 + 10;
 						var item = poweredOffList.ElementAt(i);
 						curgfx.DrawString("The VM \"" + item["osName"].ToString() + "\" is " + item["powerStatus"].ToString() + " - No Data Available", fontSummaryHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(10), XUnit.FromMillimeter(height1));
 					}
 
 				}
+				// The print layout's own page count, which pd_PrintPage reads for HasMorePages.
+				noOfPages = pageNumber;
 			}
 			catch (Exception E)
 			{

@@ -959,7 +959,16 @@ namespace MSVMHealthMonitor
                     co.Authority = "NTLMDomain:" + domainName;
                 }
                 ms = new ManagementScope(@"\\" + host + @"\root\virtualization", co);
-                ms.Connect();
+                try
+                {
+                    ms.Connect();
+                }
+                catch (ManagementException)
+                {
+                    // Hosts after 2012 R2 have only the v2 namespace.
+                    ms = new ManagementScope(@"\\" + host + @"\root\virtualization\v2", co);
+                    ms.Connect();
+                }
             }
             catch (Exception ex)
             {
@@ -1003,11 +1012,16 @@ namespace MSVMHealthMonitor
             mPath.AddArc(this.Width - radius, 0, radius, radius, 0, -90);
             mPath.AddLine(new Point(radius, 0), new Point(this.Width - radius, 0));
             mPath.CloseFigure();
+            Region oldRegion = this.Region;
             this.Region = new System.Drawing.Region(mPath);
+            if (oldRegion != null) oldRegion.Dispose();
 
             SolidBrush brush = new SolidBrush(Color.FromArgb(0, 80, 100));
             formGraphics.FillRectangle(brush, new Rectangle(0, topPanel.Size.Height, 3, BottomPanel.Location.Y - topPanel.Height));
             formGraphics.FillRectangle(brush, new Rectangle(this.Width - 3, topPanel.Size.Height, 3, BottomPanel.Location.Y - topPanel.Height));
+            brush.Dispose();
+            mPath.Dispose();
+            myPen.Dispose();
         }
 
         public int getRefreshInterval()
@@ -1100,6 +1114,7 @@ namespace MSVMHealthMonitor
             Graphics topPanelGraphics = e.Graphics;
             LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(new Point(0, 0), topPanel.Size), Color.FromArgb(0, 110, 159), Color.FromArgb(0, 80, 100), 90, false);
             topPanelGraphics.FillRectangle(brush, new Rectangle(new Point(0, 0), topPanel.Size));
+            brush.Dispose();
 
         }
 
@@ -1108,6 +1123,7 @@ namespace MSVMHealthMonitor
             Graphics bottomPanelGraphics = e.Graphics;
             LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(new Point(0, 0), BottomPanel.Size), Color.FromArgb(0, 80, 100), Color.FromArgb(0, 110, 159), 90, false);
             bottomPanelGraphics.FillRectangle(brush, new Rectangle(new Point(0, 0), BottomPanel.Size));
+            brush.Dispose();
         }
 
         private void Settings_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -1123,7 +1139,8 @@ namespace MSVMHealthMonitor
                 uint TPM_RETURNCMD = 0x0100;
                 int ret = TrackPopupMenu(hSysMenu, TPM_RETURNCMD, this.Left + e.X, this.Top + e.Y, 0, this.Handle, IntPtr.Zero);
                 ret = ret & 0xFFFF;
-                PostMessage(this.Handle, ret, IntPtr.Zero, IntPtr.Zero);
+                int WM_SYSCOMMAND = 0x0112;
+                PostMessage(this.Handle, WM_SYSCOMMAND, (IntPtr)ret, IntPtr.Zero);
                 switch (ret)
                 {
                     case 0xF060: this.Close();

@@ -148,8 +148,9 @@ namespace MSVMHealthMonitor
             }
 
             // The range is inclusive, so 5 and 60 are both accepted. The box takes at most two
-            // digits.
-            if ((Convert.ToInt32(refreshTextBox.TextBoxText.Trim()) < 5) ||
+            // digits, and a blank box is out of range.
+            if (refreshTextBox.TextBoxText.Trim().Length == 0 ||
+                (Convert.ToInt32(refreshTextBox.TextBoxText.Trim()) < 5) ||
                 (Convert.ToInt32(refreshTextBox.TextBoxText.Trim()) > 60))
             {
                 GeneralUtil.CustomMessage("The Refresh Interval must be in the range 5 to 60 minutes.");
@@ -420,9 +421,18 @@ namespace MSVMHealthMonitor
                 }
 
 
-                // For host "hv01" the path is \\hv01\root\virtualization.
+                // For host "hv01" the path is \\hv01\root\virtualization. Hosts after 2012 R2
+                // have only \\hv01\root\virtualization\v2.
                 managementScope = new ManagementScope("\\\\" + host + "\\root\\virtualization", conOptions);
-                managementScope.Connect();
+                try
+                {
+                    managementScope.Connect();
+                }
+                catch (ManagementException)
+                {
+                    managementScope = new ManagementScope("\\\\" + host + "\\root\\virtualization\\v2", conOptions);
+                    managementScope.Connect();
+                }
             }
             catch (System.Exception err)
             {

@@ -176,9 +176,8 @@ namespace MSVMHealthMonitor
 
                     vmHashTable["cpuCores"] = cpu_list.Count;
                     // This is an integer average, truncated, so usages 50 and 51 give 50. An empty
-                    // list throws here after cpuCores is set to 0, so utilization and run times
-                    // keep their old values.
-                    usage1 = usage1 / cpu_list.Count;
+                    // list gives 0, like its core count and run times.
+                    usage1 = cpu_list.Count == 0 ? 0 : usage1 / cpu_list.Count;
                     vmHashTable["cpuUtilization"] = usage1;
                     vmHashTable["cpuGuest"] = gRunTime1;
                     vmHashTable["cpuHyperv"] = hRunTime1;

@@ -34,9 +34,10 @@ namespace MSVMHealthMonitor
         {
             // Backslashes and double quotes in the machine name are escaped so it stays one WQL
             // string literal. Only the first matching counter row is kept.
-            String query = "select * from Win32_PerfRawData_VmmsPerfProvider_VirtualMachineMemory where Name EQUALS \"" + mc.GetPropertyValue("ElementName").ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
-            ManagementObjectSearcher srch = new ManagementObjectSearcher(query);
-            foreach (ManagementObject pc in srch.Get())
+            String query = "select * from Win32_PerfRawData_VmmsPerfProvider_VirtualMachineMemory where Name = \"" + mc.GetPropertyValue("ElementName").ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+            using (ManagementObjectSearcher srch = new ManagementObjectSearcher(query))
+            using (ManagementObjectCollection results = srch.Get())
+            foreach (ManagementObject pc in results)
             {
 
                 VMMemory vmMemory = new VMMemory(mc, pc);

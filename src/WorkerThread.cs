@@ -191,9 +191,18 @@ namespace MSVMHealthMonitor
 
                 cimv2Scope.Connect();
 
-                // scope for virtualization namespace
+                // scope for virtualization namespace. Hosts after 2012 R2 have only the v2
+                // namespace, so a failure here is tolerated as well; startBackgroundWork only
+                // picks this scope for 2008/2012 hosts.
                 virtualScope = new ManagementScope(@"\\" + hostName + @"\root\virtualization", options);
-                virtualScope.Connect();
+                try
+                {
+                    virtualScope.Connect();
+                }
+                catch (ManagementException me)
+                {
+                    Console.Write("Versions after 2012 R2 do not support this namespace");
+                }
                 
                 // A failure to connect to the v2 namespace is tolerated. In that case
                 // virtualScope12R2 stays unconnected, and startBackgroundWork only picks it for
@@ -947,7 +956,7 @@ namespace MSVMHealthMonitor
 								}
 								else if(gcSate == 3)
 								{
-									vd.PowerOn				= true;
+									vd.PowerOn				= false;
 									vmHashTable["powerStatus"] = "Powered Off";
 								}
 								// Paused & suspend
@@ -1161,11 +1170,11 @@ namespace MSVMHealthMonitor
 									gvcus += c.GuestRunTime;
 									vmus += c.HypervisorRunTime;
 								}
-								// Both ratios are computed in double. When both sums are zero, the
-								// result is NaN instead of an exception.
-								double temp = ((gvcus * 100.0) / (gvcus + vmus));
+								// Both ratios are computed in double. When both sums are zero, both
+								// are 0.
+								double temp = (gvcus + vmus) == 0 ? 0 : ((gvcus * 100.0) / (gvcus + vmus));
 								vmH["cpuGuest"]			 = Math.Round(temp, 2);
-								vmH["cpuHyperv"]		 = Math.Round(((vmus * 100.0) / (vmus + gvcus)), 2);
+								vmH["cpuHyperv"]		 = (gvcus + vmus) == 0 ? 0 : Math.Round(((vmus * 100.0) / (vmus + gvcus)), 2);
 							}
 							catch {}
 						}
@@ -1877,10 +1886,10 @@ namespace MSVMHealthMonitor
 						ulong timeSpentInNonVM						  = Convert.ToUInt64(cpu.PercentHypervisorRunTime);
 						ulong timeSpentInVM							  = Convert.ToUInt64(cpu.PercentGuestRunTime);
 						// Example: a hypervisor time of 300 and a guest time of 700 give 30.0 for
-						// the hypervisor and 70.0 for the guest.
-						double totalTimeSpentInCPU					  = (timeSpentInNonVM * 100.0) / (timeSpentInNonVM + timeSpentInVM);
+						// the hypervisor and 70.0 for the guest. With no run time at all both are 0.
+						double totalTimeSpentInCPU					  = (timeSpentInNonVM + timeSpentInVM) == 0 ? 0 : (timeSpentInNonVM * 100.0) / (timeSpentInNonVM + timeSpentInVM);
 						totalTimeSpentInCPU							  = Math.Round(totalTimeSpentInCPU, 2);
-						double hostTimeSpentInCPU					  = 100.0 - totalTimeSpentInCPU;
+						double hostTimeSpentInCPU					  = (timeSpentInNonVM + timeSpentInVM) == 0 ? 0 : 100.0 - totalTimeSpentInCPU;
 						vmHostDetails["cpuGuest"]				= hostTimeSpentInCPU;
 						vmHostDetails["cpuHyperv"]				= totalTimeSpentInCPU;
 
@@ -1973,6 +1982,7 @@ namespace MSVMHealthMonitor
 				}
 				catch (Exception e) 
 				{
+					this.updateStatus("Could not update the host : " + hostName + " :: " + e.Message);
 				}
 
 				

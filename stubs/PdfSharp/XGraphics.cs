@@ -44,19 +44,6 @@ namespace PdfSharp.Drawing
         public double Height { get; private set; }
     }
 
-    public struct XRect
-    {
-        internal readonly double X, Y, Width, Height;
-
-        public XRect(double x, double y, double width, double height)
-        {
-            X = x;
-            Y = y;
-            Width = width;
-            Height = height;
-        }
-    }
-
     public struct XColor
     {
         internal Color Color;
@@ -127,16 +114,6 @@ namespace PdfSharp.Drawing
         }
     }
 
-    public class XPdfForm
-    {
-        internal Real.Drawing.XPdfForm Form;
-
-        public static XPdfForm FromFile(string path)
-        {
-            return new XPdfForm { Form = Real.Drawing.XPdfForm.FromFile(path) };
-        }
-    }
-
     public class XGraphics
     {
         private readonly Graphics graphics;
@@ -204,11 +181,6 @@ namespace PdfSharp.Drawing
                 return;
             }
             graphics.DrawImage(image, (float)x, (float)y);
-        }
-
-        public void DrawImage(XPdfForm form, XRect rect)
-        {
-            pdf.DrawImage(form.Form, new Real.Drawing.XRect(rect.X, rect.Y, rect.Width, rect.Height));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace MSVMHealthMonitor.Tests
         static string Rate(string name, string rate) { return "<property name='" + name + "' rate='" + rate + "' />"; }
         static string Inst(string cls, params string[] props) { return "<instance class='" + cls + "'>" + string.Concat(props) + "</instance>"; }
 
-        static string Vm(string element, string name, string state, string onTime = "60000")
+        public static string Vm(string element, string name, string state, string onTime = "60000")
         {
             return Inst("Msvm_ComputerSystem", Prop("ElementName", element), Prop("Name", name), Prop("EnabledState", state), Prop("OnTimeInMilliSeconds", onTime));
         }
@@ -115,6 +115,8 @@ namespace MSVMHealthMonitor.Tests
                 Assert.Equal("9.54 Mb/s", Gui.Find<Label>(view, "rxBytes").Text);
                 Assert.Equal("1.91 Mb/s", Gui.Find<Label>(view, "txBytes").Text);
                 Assert.Equal(75.0, view.getVmHostDetails()["cpuGuest"]);
+                foreach (VMData vm in Worker(form).vmhd.VmList)
+                    Assert.Equal(vm.Name == Vm1, vm.PowerOn);
 
                 TreeNode hostNode = Gui.Find<CustomTreeView>(form, "hostTree").Nodes["127.0.0.5"];
                 Assert.Equal(new[] { "Web", "Backup" }, new[] { hostNode.Nodes[0].Text, hostNode.Nodes[1].Text });
@@ -165,16 +167,33 @@ namespace MSVMHealthMonitor.Tests
         }
 
         [Theory]
-        [InlineData("Microsoft Windows Server 2012 R2 Standard", "2")]
-        [InlineData("Microsoft Windows Server 2012 Standard", "1")]
-        [InlineData("Microsoft Windows Server 2008 R2 Enterprise", "1")]
-        public void The2012R2HostIsReadFromTheV2Namespace(string caption, string vmCount)
+        [InlineData("Microsoft Windows Server 2012 R2 Standard", true, "2")]
+        [InlineData("Microsoft Windows Server 2016 Datacenter", false, "2")]
+        [InlineData("Microsoft Windows Server 2012 Standard", true, "1")]
+        [InlineData("Microsoft Windows Server 2008 R2 Enterprise", true, "1")]
+        public void HostsFrom2012R2OnAreReadFromTheV2Namespace(string caption, bool oldNamespace, string vmCount)
         {
-            Gui.Host("127.0.0.7", HostXml(caption, TwoVms, Vm("Web", Vm1, "2")));
+            // Hosts after 2012 R2 have no root\virtualization namespace.
+            string xml = HostXml(caption, TwoVms, Vm("Web", Vm1, "2"));
+            Gui.Host("127.0.0.7", oldNamespace ? xml : xml.Replace("root\\virtualization'>", "root\\removed'>"));
             using (MainForm form = Monitor("127.0.0.7"))
             {
                 Assert.Equal(vmCount, Gui.Find<Label>(View(form), "vmNumber").Text);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void AHostViewThatFailsToShowAPassReleasesItsLock()
+        {
+            using (HostGUIComponent view = new HostGUIComponent())
+            {
+                Assert.Throws<System.NullReferenceException>(() => view.populateDataInGUI(new VMHostDetails()));
+                bool taken = false;
+                Thread other = new Thread(() => { taken = HostGUIComponent.hostMutex.WaitOne(5000); if (taken) HostGUIComponent.hostMutex.ReleaseMutex(); });
+                other.Start();
+                other.Join();
+                Assert.True(taken);
             }
         }
 

@@ -71,28 +71,76 @@ namespace MSVMHealthMonitor.Tests
             }
         }
 
-        [Fact]
-        public void ThePrintedPagesFollowThePreview()
+        /// <summary>Whether the page has anything drawn where the report's rows start, 10 mm from the left.</summary>
+        static bool Inked(Bitmap page)
         {
-            Gui.Host("127.0.0.9", MonitorTests.HostXml("Microsoft Windows Server 2012 R2 Standard", MonitorTests.TwoVms, ""));
+            for (int y = 0; y < page.Height; y++)
+                for (int x = 30; x < page.Width; x++)
+                    if (page.GetPixel(x, y).A != 0)
+                        return true;
+            return false;
+        }
+
+        [Fact]
+        public void PrintingPrintsEveryPageOfTheReport()
+        {
+            // Six running VMs and six stopped ones: the print layout takes more pages than the
+            // preview, and the stopped VMs' lines run past the page where the VM blocks end.
+            string vms = "";
+            for (int i = 0; i < 12; i++)
+                vms += MonitorTests.Vm((i < 6 ? "Run" : "Off") + i, "33333333-AAAA-4BBB-8CCC-0000000000" + i.ToString("D2"), i < 6 ? "2" : "3", i < 6 ? "60000" : "0");
+            Gui.Host("127.0.0.9", MonitorTests.HostXml("Microsoft Windows Server 2012 R2 Standard", vms, ""));
             using (MainForm form = MonitorTests.Monitor("127.0.0.9"))
-            using (Bitmap page = new Bitmap(827, 1070))
             {
                 ReportForm report = OpenReport(form);
-                report.Render(XGraphics.FromGraphics(Graphics.FromImage(page), new XSize(800, 1700)));
-                Hashtable poweredOff = Assert.Single(Gui.Field<HashSet<Hashtable>>(report, "poweredOffList"));
-                Assert.Equal("Backup", poweredOff["osName"]);
+                Assert.Equal(6, Gui.Field<HashSet<Hashtable>>(report, "poweredOffList").Count);
 
                 MethodInfo printPage = typeof(ReportForm).GetMethod("pd_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
                 int printed = 0;
                 PrintPageEventArgs args;
                 do
                 {
-                    args = new PrintPageEventArgs(Graphics.FromImage(page), new Rectangle(0, 0, 827, 1070), new Rectangle(0, 0, 827, 1070), new PageSettings());
-                    printPage.Invoke(report, new object[] { null, args });
+                    using (Bitmap page = new Bitmap(100, 1500))
+                    {
+                        args = new PrintPageEventArgs(Graphics.FromImage(page), new Rectangle(0, 0, 827, 1070), new Rectangle(0, 0, 827, 1070), new PageSettings());
+                        printPage.Invoke(report, new object[] { null, args });
+                        Assert.True(Inked(page), "printed page " + (printed + 1) + " is blank");
+                    }
                     printed++;
                 } while (args.HasMorePages && printed < 10);
-                Assert.Equal(Gui.Field<int>(report, "noOfPages"), printed);
+
+                using (Bitmap next = new Bitmap(100, 1500))
+                {
+                    report.Render(XGraphics.FromGraphics(Graphics.FromImage(next), new XSize(827, 1070)), printed + 1);
+                    Assert.False(Inked(next), "page " + (printed + 1) + " was left unprinted");
+                }
+                report.Close();
+                form.Close();
+            }
+        }
+
+        static void SaveAs(Form dialogForm, string path)
+        {
+            object dialog = dialogForm.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogForm);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
+            ((Button)typeof(FileDialog).GetField(path == null ? "cancelButton" : "openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+        }
+
+        [Fact]
+        public void SaveWritesThePdfWhereChosenAndSaysWhenItCannot()
+        {
+            Gui.Host("127.0.0.11", MonitorTests.HostXml("Microsoft Windows Server 2012 R2 Standard", MonitorTests.TwoVms, ""));
+            using (MainForm form = MonitorTests.Monitor("127.0.0.11"))
+            {
+                ReportForm report = OpenReport(form);
+                MethodInfo save = typeof(ReportForm).GetMethod("reportSaveLabel_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                string path = Path.Combine(Gui.Hosts, "saved.pdf");
+
+                Assert.Empty(Gui.Answering(() => save.Invoke(report, new object[] { null, System.EventArgs.Empty }), f => SaveAs(f, path)));
+                Assert.Contains("(127.0.0.11)", PdfContent(path));
+                Assert.Empty(Gui.Answering(() => save.Invoke(report, new object[] { null, System.EventArgs.Empty }), f => SaveAs(f, null)));
+                Assert.Equal(new[] { "The report could not be saved as pdf" },
+                    Gui.Answering(() => save.Invoke(report, new object[] { null, System.EventArgs.Empty }), f => SaveAs(f, Path.Combine(Gui.Hosts, "missing", "saved.pdf"))));
                 report.Close();
                 form.Close();
             }

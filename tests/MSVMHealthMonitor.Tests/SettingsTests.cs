@@ -43,6 +43,7 @@ namespace MSVMHealthMonitor.Tests
         [InlineData("", "80", "5", "localhost", "", "", "", "", "Please provide all CPU thresholds.")]
         [InlineData("80", "80", "5", "localhost", "", "", "", "", "CPU Warning threshold should be lesser than CPU Critical Threshold.")]
         [InlineData("60", "80", "61", "localhost", "", "", "", "", "The Refresh Interval must be in the range 5 to 60 minutes.")]
+        [InlineData("60", "80", "", "localhost", "", "", "", "", "The Refresh Interval must be in the range 5 to 60 minutes.")]
         [InlineData("60", "80", "5", "", "", "", "", "", "Enter the Host details.")]
         [InlineData("60", "80", "5", "127.0.0.2", "", "", "", "", "Host-1 UserName or Password not provided.")]
         [InlineData("60", "80", "5", "nohost.invalid", "", "admin", "secret", "", "Host nohost.invalid does not exist.")]
