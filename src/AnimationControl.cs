@@ -166,9 +166,9 @@ namespace MSVMHealthMonitor
         }
 
         /// <summary>
-        /// Loops until an exception other than TimeoutException ends the thread. While Running is
-        /// false it still wakes every delay milliseconds. Each tick moves theta by one degree, so
-        /// at a delay of 500 ms a full turn takes 180 s.
+        /// Loops until an exception other than TimeoutException ends the thread, as the interrupt
+        /// from Dispose does. While Running is false it still wakes every delay milliseconds. Each
+        /// tick moves theta by one degree, so at a delay of 500 ms a full turn takes 180 s.
         /// </summary>
         public void run()
         {
@@ -314,8 +314,9 @@ namespace MSVMHealthMonitor
                         this.theta = 0;
                     }
 
-                    this.p = new Pen(new SolidBrush(this.animColors[i]), this.lineWidth);
+                    this.p = new Pen(this.animColors[i], this.lineWidth);
                     g.DrawLine(this.p, new Point(this.cx, this.cy), new Point(this.x, this.y));
+                    this.p.Dispose();
                 }
 
                 //center frame of radar
@@ -326,7 +327,8 @@ namespace MSVMHealthMonitor
                 int fY = this.cy - ((100 - this.LineThickness) * (this.Height / 2) / 100);
                 Rectangle fR = new Rectangle(new Point(fX, fY), new Size(this.Width * (100 - this.LineThickness) / 100, this.Height * (100 - this.LineThickness) / 100));
 
-                g.FillEllipse(new SolidBrush(this.BackColor), fR);
+                using (SolidBrush centerBrush = new SolidBrush(this.BackColor))
+                    g.FillEllipse(centerBrush, fR);
             }
             else
             {
@@ -334,7 +336,9 @@ namespace MSVMHealthMonitor
                 // The arc is inset 10 px on every side and drawn with a 5 px pen. It starts at
                 // theta and runs sweepAngle degrees, so 300 leaves a 60 degree gap.
                 Rectangle arc = new Rectangle(new Point(r.X + 10, this.ClientRectangle.Y + 10), new Size(this.ClientRectangle.Width - 20, this.ClientRectangle.Height - 20));
-                g.DrawArc(new Pen(new System.Drawing.Drawing2D.LinearGradientBrush(arc, this.barColor, this.BackColor, System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal), 5), arc, this.theta, this.sweepAngle);
+                using (LinearGradientBrush arcBrush = new System.Drawing.Drawing2D.LinearGradientBrush(arc, this.barColor, this.BackColor, System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal))
+                using (Pen arcPen = new Pen(arcBrush, 5))
+                    g.DrawArc(arcPen, arc, this.theta, this.sweepAngle);
             }
         }
 
@@ -357,6 +361,8 @@ namespace MSVMHealthMonitor
 			{
 				components.Dispose();
 			}
+			// Wakes the animation thread from its sleep, which ends its loop.
+			this.t.Interrupt();
 			base.Dispose( disposing );
         }
 		

@@ -102,8 +102,10 @@ namespace MSVMHealthMonitor
             // Nothing is drawn unless usage and at least one share are non-zero.
             if (this.usage > 0 && (this.guest + this.hyperV) > 0)
             {
-                g.FillRectangle(new SolidBrush(this.cpuGuest.BoxColor), new Rectangle(0, 0, gx, 15));
-                g.FillRectangle(new SolidBrush(this.cpuHyperV.BoxColor), new Rectangle(gx, 0, hx, 15));
+                using (SolidBrush guestBrush = new SolidBrush(this.cpuGuest.BoxColor))
+                    g.FillRectangle(guestBrush, new Rectangle(0, 0, gx, 15));
+                using (SolidBrush hyperVBrush = new SolidBrush(this.cpuHyperV.BoxColor))
+                    g.FillRectangle(hyperVBrush, new Rectangle(gx, 0, hx, 15));
             }
 
         }

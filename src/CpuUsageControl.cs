@@ -287,6 +287,15 @@ namespace MSVMHealthMonitor
             else if (this.usage >= GeneralUtil.getCpuWarning()) myColor = this.warningColor;
             else myColor = this.normalColor;
 
+            // The gradient is the background, so it is filled before the segments.
+            if (gradientModeEnabled)
+            {
+                Rectangle r2 = new Rectangle(0, 0, Width, Height);
+                LinearGradientBrush gb = new LinearGradientBrush(new Rectangle(0, 0, Width, Height), this.topColor, this.bottomColor, gradientMode);
+                g.FillRectangle(gb, r2);
+                gb.Dispose();
+            }
+
             int panelHeight = this.panel1.Height;
             // Segments are one pixel tall on a two-pixel pitch, drawn bottom up. With panel1 at 30
             // high, 15 segments run from y=28 to y=0.
@@ -296,14 +305,16 @@ namespace MSVMHealthMonitor
             double number = (double)this.usage / 6.67;
             // Any non-zero load below one step shows exactly one segment; zero shows none.
             if ((this.usage > 0) && (this.usage < 6.67)) number = 1;
+            SolidBrush segmentBrush = new SolidBrush(myColor);
             for (int i = 0; i < number; i++)
             {
                 // Each half is width/2-2 wide. At width 27 that is 11 pixels, drawn at x=2 and
                 // x=15.
-                g.FillRectangle(new SolidBrush(myColor), 2, loopStart, panel1.Width / 2 - 2, 1);
-                g.FillRectangle(new SolidBrush(myColor), 2 + panel1.Width / 2, loopStart, panel1.Width / 2 - 2, 1);
+                g.FillRectangle(segmentBrush, 2, loopStart, panel1.Width / 2 - 2, 1);
+                g.FillRectangle(segmentBrush, 2 + panel1.Width / 2, loopStart, panel1.Width / 2 - 2, 1);
                 loopStart = loopStart - 2;
             }
+            segmentBrush.Dispose();
             Pen pen = new Pen(Color.Black);
             int value;
             value = this.Height;
@@ -372,15 +383,13 @@ namespace MSVMHealthMonitor
             GraphicPath.AddLine(new Point(TLBLX, TRY), new Point(TLX, TLTRY));
             GraphicPath.CloseFigure();
 
+            Region oldRegion = this.Region;
             this.Region = new Region(GraphicPath);
-
-            if (gradientModeEnabled)
-            {
-                Rectangle r2 = new Rectangle(0, 0, Width, Height);
-                LinearGradientBrush gb = new LinearGradientBrush(new Rectangle(0, 0, Width, Height), this.topColor, this.bottomColor, gradientMode);
-                g.FillRectangle(gb, r2);
-
-            }
+            if (oldRegion != null) oldRegion.Dispose();
+            GraphicPath.Dispose();
+            pen.Dispose();
+            pen1.Dispose();
+            pen2.Dispose();
         }
 	}
 }

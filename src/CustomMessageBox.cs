@@ -80,6 +80,7 @@ namespace MSVMHealthMonitor
             // Both gradient stops equal the header's BackColor, so the fill is a solid colour.
             LinearGradientBrush lb = new LinearGradientBrush(r, Color.FromArgb(60, 112, 172), Color.FromArgb(60, 112, 172), LinearGradientMode.Vertical);
             g.FillRectangle(lb, r);
+            lb.Dispose();
         }
 
         private void MessageBodyPanel_Paint(object sender, PaintEventArgs e)
@@ -102,7 +103,7 @@ namespace MSVMHealthMonitor
             int h = this.Height;
             int w = this.Width;
             Graphics g = e.Graphics;
-            Pen p = new Pen(new SolidBrush(Color.FromArgb(200, 200, 200)));
+            Pen p = new Pen(Color.FromArgb(200, 200, 200));
             GraphicsPath oPath = new GraphicsPath();
             Rectangle rct = new Rectangle(0, 0, 10, 10);
             oPath.AddArc(rct, -90f, -90f);
@@ -120,7 +121,11 @@ namespace MSVMHealthMonitor
 
             // The dark form BackColor stays visible around the inset body panel and forms the
             // one-pixel border.
+            Region oldRegion = this.Region;
             this.Region = oRegion;
+            if (oldRegion != null) oldRegion.Dispose();
+            oPath.Dispose();
+            p.Dispose();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -130,8 +135,8 @@ namespace MSVMHealthMonitor
 
         public void imageLoad()
         {
-            Msgcloseimage = Resources.close_rollover;
-            MsgcloseRollover = Resources.close_default;
+            Msgcloseimage = Resources.close_default;
+            MsgcloseRollover = Resources.close_rollover;
             MsgCloseClick = Resources.close_click;
             warningImage = Resources.Warning_icon;
             MsgClosePictbox.Image = Msgcloseimage;

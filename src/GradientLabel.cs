@@ -48,6 +48,7 @@ namespace MSVMHealthMonitor
             Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
             LinearGradientBrush lgb = new LinearGradientBrush(new Rectangle(0, 0, this.Width, this.Height), this.topColor, this.bottomColor, this.mode);
             g.FillRectangle(lgb, rect);
+            lgb.Dispose();
         }
     }
 }

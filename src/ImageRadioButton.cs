@@ -62,28 +62,28 @@ namespace MSVMHealthMonitor
             {
                 if (Checked )
                 {
-                    // The picture sits right of the selected picture's width. For example, a width
-                    // of 16 puts it at x = 24, y = 4.
-                    Point imageLocation = new Point(8 + this.selectedIcon.Width, 4);
+                    // The picture sits right of its own width. For example, a width of 16 puts it
+                    // at x = 24, y = 4.
                     if (this.selectedIcon != null)
                     {
+                        Point imageLocation = new Point(8 + this.selectedIcon.Width, 4);
                         g.DrawImage(this.selectedIcon, imageLocation);
                     }
                 }
                 else 
                 {
-                    Point imageLocation = new Point(8 + this.selectedIcon.Width, 4);
                     if (this.highlightedIcon != null)
                     {
+                        Point imageLocation = new Point(8 + this.highlightedIcon.Width, 4);
                         g.DrawImage(this.highlightedIcon, imageLocation);
                     }
                 }
             }
             else if (Checked) 
             {
-                Point imageLocation = new Point(8 + this.selectedIcon.Width, 4);
                 if (this.selectedIcon != null)
                 {
+                    Point imageLocation = new Point(8 + this.selectedIcon.Width, 4);
                     g.DrawImage(this.selectedIcon, imageLocation);
                 }
             }

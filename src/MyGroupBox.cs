@@ -56,15 +56,15 @@ namespace MSVMHealthMonitor
             textRect.X = textRect.X + 6;
             textRect.Width = txtSize.Width + 10;
             textRect.Height = txtSize.Height;
-            // The brushes made here and below are not disposed, and a new pair is made on every
-            // paint.
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), textRect);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                e.Graphics.FillRectangle(backBrush, textRect);
 
 
 
             // On next line we draw our GroupBox text:
-            e.Graphics.DrawString(Text,Font,
-                new SolidBrush(ForeColor),textRect);
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+                e.Graphics.DrawString(Text,Font,
+                    textBrush,textRect);
         }
 
 

@@ -55,6 +55,7 @@ namespace MSVMHealthMonitor
                     new Rectangle(0,0,this.Width,this.Height), topColor, bottomColor, mode);
 
             g.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         private Color topColor;

@@ -204,11 +204,16 @@ namespace MSVMHealthMonitor
             //true the shape by filling it with background color
             path.CloseFigure();
             // Setting Region clips the control's hit area and drawing to the path; a new Region is
-            // made on every background paint.
+            // made on every background paint, and the one it replaces is released.
+            Region oldRegion = this.Region;
             this.Region = new Region(path);
+            if (oldRegion != null) oldRegion.Dispose();
             // Filling with BackColor over the clipped Region leaves the corners outside the path
             // unpainted.
-            gr.FillPath(new SolidBrush(this.BackColor), path);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                gr.FillPath(backBrush, path);
+            path.Dispose();
+            redPen.Dispose();
         }
     }
 }

@@ -170,13 +170,18 @@ namespace MSVMHealthMonitor
             g1.CloseFigure();
             // Replacing Region clips both drawing and mouse hits to the rounded outline; it is
             // rebuilt on every paint, so size changes are picked up.
+            Region oldRegion = Region;
             Region = new Region(g1);
+            if (oldRegion != null) oldRegion.Dispose();
+            g1.Dispose();
+            pen.Dispose();
             // Without the gradient the base background from base.OnPaint shows through.
             if (gradientModeEnabled)
             {
                 Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
                 LinearGradientBrush lgb = new LinearGradientBrush(new Rectangle(0, 0, this.Width, this.Height), this.topColor, this.bottomColor, this.gradientMode);
                 g.FillRectangle(lgb, rect);
+                lgb.Dispose();
             }
         }
     }

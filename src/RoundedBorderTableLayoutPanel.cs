@@ -221,7 +221,11 @@ namespace MSVMHealthMonitor
             path.CloseFigure();
             // Setting Region clips drawing and mouse input to the rounded shape; children outside
             // it are hidden.
+            Region oldRegion = this.Region;
             this.Region = new Region(path);
+            if (oldRegion != null) oldRegion.Dispose();
+            path.Dispose();
+            myPen.Dispose();
             // The gradient is painted after the base paint, covering the whole client rectangle;
             // the region limits it to the rounded shape.
             if (gradientModeEnabled)
@@ -229,6 +233,7 @@ namespace MSVMHealthMonitor
                 Rectangle rect = new Rectangle(0, 0, Width, Height);
                 LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, Width, Height), topColor, bottomColor, gradientMode);
                 graphics.FillRectangle(brush, rect);
+                brush.Dispose();
             }
         }
     }

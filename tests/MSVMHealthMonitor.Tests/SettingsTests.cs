@@ -35,7 +35,9 @@ namespace MSVMHealthMonitor.Tests
                 Assert.True(Gui.Find<System.Windows.Forms.Button>(form, "refreshButton").Enabled);
                 // The worker hands its events to this thread: let its first pass end first.
                 Assert.True(Gui.Pump(() => MonitorTests.Worker(form).isThreadWaiting(), 30));
+                AnimationControl animation = Gui.Field<AnimationControl>(form, "animationControl");
                 form.Close();
+                Assert.True(animation.t.Join(5000));
             }
         }
 
