@@ -10,15 +10,14 @@ namespace MSVMHealthMonitor
     public partial class HostGUIComponent : UserControl
     {
         // Declared invariants
-        private const ulong KB = 1048576;
+        private const ulong MB = 1048576;
         /// <summary>
-        /// Each constant is 1024 times the one before, starting at 2^20 for KB. The unit helpers
-        /// pair them one step apart. For example, a value above MB (2^30) is labelled " GB" and
-        /// divided by MB, so 3221225472 becomes 3 GB.
+        /// Each constant is 1024 times the one before, starting at 2^20 for MB. A value above GB
+        /// (2^30) is labelled " GB" and divided by GB, so 3221225472 becomes 3 GB.
         /// </summary>
-        private const ulong MB = 1073741824;
-        private const ulong GB = 1099511627776;
-        private const ulong TB = 1125899906842624;
+        private const ulong GB = 1073741824;
+        private const ulong TB = 1099511627776;
+        private const ulong PB = 1125899906842624;
 
         // Declare hash table to store to values for report generation
         private Hashtable vmHostDetails = new Hashtable();
@@ -263,15 +262,15 @@ namespace MSVMHealthMonitor
             }
             else if (unit.Equals("MB"))
             {
-                value = ctr * 1.0 / KB;
+                value = ctr * 1.0 / MB;
             }
             else if (unit.Equals("GB"))
             {
-                value = ctr * 1.0 / MB;
+                value = ctr * 1.0 / GB;
             }
             else if (unit.Equals("TB"))
             {
-                value = ctr * 1.0 / GB;
+                value = ctr * 1.0 / TB;
             }
             else
             {
@@ -287,19 +286,19 @@ namespace MSVMHealthMonitor
         {
             // The same thresholds are used in getDiskUnitByRate. Keep the two in step, or a
             // value's number and unit will disagree.
-            if (ctr > GB)
+            if (ctr > TB)
             {
                 return " TB";
             }
-            else if (ctr > MB && ctr <= GB)
+            else if (ctr > GB && ctr <= TB)
             {
                 return " GB";
             }
-            else if (ctr > KB && ctr <= MB)
+            else if (ctr > MB && ctr <= GB)
             {
                 return " MB";
             }
-            else if (ctr > 1024 && ctr <= KB)
+            else if (ctr > 1024 && ctr <= MB)
             {
                 return " KB";
             }
@@ -315,19 +314,19 @@ namespace MSVMHealthMonitor
             // Values up to 1024 keep the bare unit, for example " B/s".
             string ret = " " + rateUnit;
 
-            if (ctr > GB)
+            if (ctr > TB)
             {
                 return " T" + rateUnit;
             }
-            else if (ctr > MB && ctr <= GB)
+            else if (ctr > GB && ctr <= TB)
             {
                 return " G" + rateUnit;
             }
-            else if (ctr > KB && ctr <= MB)
+            else if (ctr > MB && ctr <= GB)
             {
                 return " M" + rateUnit;
             }
-            else if (ctr > 1024 && ctr <= KB)
+            else if (ctr > 1024 && ctr <= MB)
             {
                 return " K" + rateUnit;
             }

@@ -8,13 +8,13 @@ namespace MSVMHealthMonitor
     {
 
         /// <summary>
-        /// These constants are one step larger than their names: KB is 1,048,576. getDiskUnit uses
-        /// each one as the threshold for the next unit up.
+        /// Unit sizes: MB is 1,048,576. getDiskUnit labels a value with the largest unit it is
+        /// above.
         /// </summary>
-        const ulong KB = (ulong)1024 * 1024;
-        const ulong MB = (ulong)1024 * 1024 * 1024;
-        const ulong GB = (ulong)1024 * 1024 * 1024 * (ulong)1024;
-        const ulong TB = (ulong)1024 * 1024 * 1024 * (ulong)1024 * (ulong)1024;
+        const ulong MB = (ulong)1024 * 1024;
+        const ulong GB = (ulong)1024 * 1024 * 1024;
+        const ulong TB = (ulong)1024 * 1024 * 1024 * (ulong)1024;
+        const ulong PB = (ulong)1024 * 1024 * 1024 * (ulong)1024 * (ulong)1024;
         public System.Collections.Hashtable vmHashTable = new System.Collections.Hashtable();
         ManagementObject vmRef;
         private string name = "";
@@ -227,15 +227,15 @@ namespace MSVMHealthMonitor
         public String getDiskUnit(ulong ctr)
         {
             string unit = " bytes";
-            if (ctr > (GB))
+            if (ctr > (TB))
             {
                 unit = " TB";
             }
-            else if (ctr > (MB))
+            else if (ctr > (GB))
             {
                 unit = " GB";
             }
-            else if (ctr > (KB))
+            else if (ctr > (MB))
             {
                 unit = " MB";
             }
@@ -254,15 +254,15 @@ namespace MSVMHealthMonitor
         public String getDiskUnitByRate(ulong ctr, string rateUnit)
         {
             string unit = " " + rateUnit;
-            if (ctr > (GB))
+            if (ctr > (TB))
             {
                 unit = " T" + rateUnit;
             }
-            else if (ctr > (MB))
+            else if (ctr > (GB))
             {
                 unit = " G" + rateUnit;
             }
-            else if (ctr > (KB))
+            else if (ctr > (MB))
             {
                 unit = " M" + rateUnit;
             }

@@ -16,18 +16,17 @@ namespace MSVMHealthMonitor
 	{
 		 
 		/// <summary>
-		/// These constants are used as size thresholds, not as unit sizes. KB is 2^20 (1,048,576),
-		/// MB is 2^30, GB is 2^40 and TB is 2^50. getDiskUnit and getDiskUnitByRate depend on these
-		/// exact values.
+		/// Unit sizes: MB is 2^20 (1,048,576), GB is 2^30, TB is 2^40 and PB is 2^50. getDiskUnit
+		/// and getDiskUnitByRate move a value into a unit once it is above that unit's size.
 		/// </summary>
-		private const ulong KB = 1024 * 1024;
-		private const ulong MB = 1024 * 1024 * 1024;
+		private const ulong MB = 1024 * 1024;
+		private const ulong GB = 1024 * 1024 * 1024;
 		/// <summary>
 		/// The cast to ulong is applied after 1024*1024*1024, which still fits in an int, so the
 		/// last multiply is done in 64 bits and yields 1,099,511,627,776.
 		/// </summary>
-		private const ulong GB = 1024 * 1024 * 1024 * (ulong)1024;
-		private const ulong TB = (ulong)1024 * 1024 * 1024 * 1024 * 1024;
+		private const ulong TB = 1024 * 1024 * 1024 * (ulong)1024;
+		private const ulong PB = (ulong)1024 * 1024 * 1024 * 1024 * 1024;
 
 		public string hostName;       // host name
 		public string userName;       // user credentials(username) if any for login else null
@@ -2285,15 +2284,15 @@ namespace MSVMHealthMonitor
 			// agree. Example: 3,000 bits/s gives " Kb/s".
 			string unit = " " + rateUnit;
 		
-			if(ctr > GB)
+			if(ctr > TB)
 			{
 				return " T" + rateUnit;
 			}
-			if(ctr > MB)
+			if(ctr > GB)
 			{
 				return " G" + rateUnit;
 			}
-			else if(ctr > KB)
+			else if(ctr > MB)
 			{
 				return " M" + rateUnit;
 			}
@@ -2352,17 +2351,17 @@ namespace MSVMHealthMonitor
 			// 2^20 but not above 2^30, so it gives " MB".
 			string unit = " bytes";
 
-			if(ctr > GB)
+			if(ctr > TB)
 			{
 				return " TB";
 			}
-			if(ctr > MB)
+			if(ctr > GB)
 			{
 				return " GB";
 			}
 			else
 			{
-				if(ctr > KB)
+				if(ctr > MB)
 				{
 					return " MB";
 				}
