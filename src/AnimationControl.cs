@@ -94,13 +94,13 @@ namespace MSVMHealthMonitor
             eg = barColor.G;
             eb = barColor.B;
 
-            double steps = (er - br) / (double)this.lineCount;
+            double stepr = (er - br) / (double)this.lineCount;
             double stepg = (eg - bg) / (double)this.lineCount;
             double stepb = (eb - bb) / (double)this.lineCount;
 
             for (int i = 0; i < this.lineCount; i++)
             {
-                int nr = (int)(br + steps * i);
+                int nr = (int)(br + stepr * i);
                 int ng = (int)(bg + stepg * i);
                 int nb = (int)(bb + stepb * i);
                 this.animColors[i] = Color.FromArgb(nr, ng, nb);

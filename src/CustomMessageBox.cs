@@ -128,7 +128,7 @@ namespace MSVMHealthMonitor
             p.Dispose();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void MessageOKButton_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -327,7 +327,7 @@ namespace MSVMHealthMonitor
             this.MessageOKButton.TabIndex = 0;
             this.MessageOKButton.Text = "OK";
             this.MessageOKButton.UseVisualStyleBackColor = false;
-            this.MessageOKButton.Click += new System.EventHandler(this.button1_Click);
+            this.MessageOKButton.Click += new System.EventHandler(this.MessageOKButton_Click);
             // 
             // CustomMessageBox
             // 

@@ -129,9 +129,9 @@ namespace MSVMHealthMonitor
             // With no run time at all both are 0.
             double hypervPercent = (hyperv + guest) == 0 ? 0 : (hyperv * 100.0) / (hyperv + guest);
             hypervPercent = Math.Round(hypervPercent, 2);
-            double gestPercent = (hyperv + guest) == 0 ? 0 : 100.00 - hypervPercent;
+            double guestPercent = (hyperv + guest) == 0 ? 0 : 100.00 - hypervPercent;
 
-            vmHostDetails["cpuGuest"] = gestPercent;
+            vmHostDetails["cpuGuest"] = guestPercent;
             cpuUsageControl1.HyperV = Convert.ToUInt64(hostcpuData.PercentHypervisorRunTime);
             vmHostDetails["cpuHyperv"] = hypervPercent;
 

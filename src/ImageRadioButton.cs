@@ -17,7 +17,7 @@ namespace MSVMHealthMonitor
         
         public ImageRadioButton()
         {
-            this.CheckedChanged += new EventHandler(RadioButton_CheckedChanagedHandler);
+            this.CheckedChanged += new EventHandler(RadioButton_CheckedChangedHandler);
         }
 
         public Image NormalIcon
@@ -36,7 +36,7 @@ namespace MSVMHealthMonitor
             set{ this.selectedIcon = value; }
         }
         
-        private void RadioButton_CheckedChanagedHandler(object sender, EventArgs e)
+        private void RadioButton_CheckedChangedHandler(object sender, EventArgs e)
         {
         }
         protected override void OnMouseEnter(EventArgs eventargs)

@@ -97,7 +97,7 @@ namespace MSVMHealthMonitor
         /// <summary>
         /// Reads and writes the same storage as the public field servicePackMajorVersion.
         /// </summary>
-        public int ServicPackMajorVersion
+        public int ServicePackMajorVersion
         {
             get { return servicePackMajorVersion; }
             set { servicePackMajorVersion = value; }

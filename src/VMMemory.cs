@@ -71,10 +71,10 @@ namespace MSVMHealthMonitor
                     base_and_power[0] = str.Substring(0, str.IndexOf("^"));
                     base_and_power[1]=str.Substring(str.IndexOf("^") + 1);
 
-                    Int64 basee = Convert.ToInt64(base_and_power[0]);
+                    Int64 numberBase = Convert.ToInt64(base_and_power[0]);
                     Int64 power = Convert.ToInt64(base_and_power[1]);
 
-                    blockSize = (ulong)Math.Pow(basee,power);
+                    blockSize = (ulong)Math.Pow(numberBase,power);
                 }
             }
         }

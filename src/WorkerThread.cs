@@ -853,16 +853,16 @@ namespace MSVMHealthMonitor
 							// The flag is set when the VM is still present in the current query.
 							// Only VMs missing from the query are dropped from the list, from
 							// both lookup tables and from the report table.
-							bool removable				= false;
+							bool present				= false;
 							foreach(string s in tempVmNameList)
 							{
 								if(vm.Name.Trim().Equals(s.Trim()))
 								{
-									removable			= true;
+									present			= true;
 									break;
 								}
 							}
-							if(!removable)
+							if(!present)
 							{
 								vmDict.Remove(vm.Name);
 								// vmDict holds each VM under both its Name and its GuestOSName, so
@@ -936,8 +936,8 @@ namespace MSVMHealthMonitor
 									vd.diskData.FreeDiskSpace = 0;
 								}
 
-								int gcSate				= Convert.ToInt32(properties["EnabledState"].Value.ToString());
-								vd.PowerState			= gcSate;
+								int enabledState				= Convert.ToInt32(properties["EnabledState"].Value.ToString());
+								vd.PowerState			= enabledState;
 								vd.VmRef				= managementObject;
 						
 
@@ -948,23 +948,23 @@ namespace MSVMHealthMonitor
 								// 32769 - Suspended
 
 								// 4 - shutting down
-								if(gcSate == 2)
+								if(enabledState == 2)
 								{
 									vd.PowerOn				= true;
 									vmHashTable["powerStatus"] = "Powered On";
 								}
-								else if(gcSate == 3)
+								else if(enabledState == 3)
 								{
 									vd.PowerOn				= false;
 									vmHashTable["powerStatus"] = "Powered Off";
 								}
 								// Paused & suspend
-								else if(gcSate == 32768)
+								else if(enabledState == 32768)
 								{
 									vd.PowerOn				= true;
 									vmHashTable["powerStatus"] = "Paused";
 								}
-								else if(gcSate == 32769)
+								else if(enabledState == 32769)
 								{
 									vd.PowerOn				= true;
 									vmHashTable["powerStatus"] = "Suspended";								
@@ -1161,19 +1161,19 @@ namespace MSVMHealthMonitor
 
 								// for every vm core , calculate the usage, 
 
-								ulong gvcus = 0;
-								ulong vmus = 0;
+								ulong totalGuestRunTime = 0;
+								ulong totalHypervisorRunTime = 0;
 								foreach(string keys in vd.cpuData.CpuList.Keys)
 								{
 									CPUCore c = (CPUCore)vd.cpuData.CpuList[keys];
-									gvcus += c.GuestRunTime;
-									vmus += c.HypervisorRunTime;
+									totalGuestRunTime += c.GuestRunTime;
+									totalHypervisorRunTime += c.HypervisorRunTime;
 								}
 								// Both ratios are computed in double. When both sums are zero, both
 								// are 0.
-								double temp = (gvcus + vmus) == 0 ? 0 : ((gvcus * 100.0) / (gvcus + vmus));
+								double temp = (totalGuestRunTime + totalHypervisorRunTime) == 0 ? 0 : ((totalGuestRunTime * 100.0) / (totalGuestRunTime + totalHypervisorRunTime));
 								vmH["cpuGuest"]			 = Math.Round(temp, 2);
-								vmH["cpuHyperv"]		 = (gvcus + vmus) == 0 ? 0 : Math.Round(((vmus * 100.0) / (vmus + gvcus)), 2);
+								vmH["cpuHyperv"]		 = (totalGuestRunTime + totalHypervisorRunTime) == 0 ? 0 : Math.Round(((totalHypervisorRunTime * 100.0) / (totalHypervisorRunTime + totalGuestRunTime)), 2);
 							}
 							catch {}
 						}
@@ -1200,9 +1200,9 @@ namespace MSVMHealthMonitor
 							queryPool					 = new ManagementObjectSearcher(virtualScope12R2, query);
 						}
 						
-						// fintr sums capacity per VM within this pass only. It starts empty each
+						// vmCapacity sums capacity per VM within this pass only. It starts empty each
 						// pass, so totals are not carried over from earlier passes.
-						Hashtable fintr					= new Hashtable();
+						Hashtable vmCapacity					= new Hashtable();
 					
 
 						foreach(ManagementObject managementObject in queryPool.Get())
@@ -1218,25 +1218,25 @@ namespace MSVMHealthMonitor
 
 							ulong numberOfBlocks		= Convert.ToUInt64(properties["NumberOfBlocks"].Value.ToString());
 							ulong blockSize				= Convert.ToUInt64(properties["BlockSize"].Value.ToString());
-							if(fintr.Contains(systemName))
+							if(vmCapacity.Contains(systemName))
 							{
-								ulong fsize = (ulong)fintr[systemName];
+								ulong fsize = (ulong)vmCapacity[systemName];
 								// Capacity is NumberOfBlocks times BlockSize, added across all of
 								// a VM's disks. Example: two disks of 1,000,000 blocks of 512
 								// bytes give 1,024,000,000 bytes.
 								fsize += (numberOfBlocks * blockSize);
-								fintr[systemName] = fsize;
+								vmCapacity[systemName] = fsize;
 							}
 							else
 							{
-								fintr.Add(systemName, numberOfBlocks * blockSize);
+								vmCapacity.Add(systemName, numberOfBlocks * blockSize);
 							}
 
 							if(vd.diskData == null)
 							{
 								vd.diskData	= new VMDiskData();
 							}
-							vd.diskData.TotalDiskSpace  = (ulong)fintr[systemName];						
+							vd.diskData.TotalDiskSpace  = (ulong)vmCapacity[systemName];						
 							
 							vmH["totalStorage"]		= getDiskCounterForUnit(vd.diskData.TotalDiskSpace, getDiskUnit(vd.diskData.TotalDiskSpace));
 							vmH["totalStorageUnit"] = getDiskUnit(vd.diskData.TotalDiskSpace);
@@ -1745,12 +1745,12 @@ namespace MSVMHealthMonitor
 																	vmNetworkData.timestamp_PerfTime1, 10000000);
 								ulong tx						= getRateForPerformanceCounter(vmNetworkData.NetworkTx, vmNetworkData.timestamp_PerfTime2, 
 																	vmNetworkData.timestamp_PerfTime1, 10000000);
-								ulong netDropped				= getRateForPerformanceCounter(networkTotal, vmNetworkData.timestamp_PerfTime2, 
+								ulong numNet				= getRateForPerformanceCounter(networkTotal, vmNetworkData.timestamp_PerfTime2, 
 																	vmNetworkData.timestamp_PerfTime1, 10000000);
 							
 								rx                              = rx * 8;
 								tx                              = tx * 8;
-								netDropped                      = netDropped * 8;
+								numNet                      = numNet * 8;
 
 								// ui update
 
@@ -1763,8 +1763,8 @@ namespace MSVMHealthMonitor
 										vmH					= t;
 									}
 								}
-								vmH["numNetwork"]		        = getDiskCounterForUnit(netDropped, getDiskUnit(netDropped));
-								vmH["numNetworkUnit"]	        = getDiskUnitByRate(netDropped, "b/s");
+								vmH["numNetwork"]		        = getDiskCounterForUnit(numNet, getDiskUnit(numNet));
+								vmH["numNetworkUnit"]	        = getDiskUnitByRate(numNet, "b/s");
 
 								vmH["rxBytes"]			        = getDiskCounterForUnit(rx, getDiskUnit(rx));
 								vmH["txBytes"]			        = getDiskCounterForUnit(tx, getDiskUnit(tx));
@@ -1815,12 +1815,12 @@ namespace MSVMHealthMonitor
 																	vmNetworkData.timestamp_PerfTime1, 10000000);
 									ulong tx					= getRateForPerformanceCounter(vmNetworkData.NetworkTx, vmNetworkData.timestamp_PerfTime2, 
 																	vmNetworkData.timestamp_PerfTime1, 10000000);
-									ulong netDropped			= getRateForPerformanceCounter(networkTotal, vmNetworkData.timestamp_PerfTime2, 
+									ulong numNet			= getRateForPerformanceCounter(networkTotal, vmNetworkData.timestamp_PerfTime2, 
 																	vmNetworkData.timestamp_PerfTime1, 10000000);
 								
 									rx                          = rx * 8;
 									tx                          = tx * 8;
-									netDropped                  = netDropped * 8;
+									numNet                  = numNet * 8;
 
 										// ui update
 
@@ -1833,8 +1833,8 @@ namespace MSVMHealthMonitor
 											vmH					= t;
 										}
 									}
-									vmH["numNetwork"]		    = getDiskCounterForUnit(netDropped, getDiskUnit(netDropped));
-									vmH["numNetworkUnit"]	    = getDiskUnitByRate(netDropped, "b/s");
+									vmH["numNetwork"]		    = getDiskCounterForUnit(numNet, getDiskUnit(numNet));
+									vmH["numNetworkUnit"]	    = getDiskUnitByRate(numNet, "b/s");
 
 									vmH["rxBytes"]				= getDiskCounterForUnit(rx, getDiskUnit(rx));
 									vmH["txBytes"]				= getDiskCounterForUnit(tx, getDiskUnit(tx));
