@@ -57,11 +57,11 @@ namespace MSVMHealthMonitor
         private Label vmNumber;
         private RoundedBorderTableLayoutPanel roundedBorderTableLayoutPanel3;
         private RoundedBorderPanel roundedBorderPanel2;
-        private RoundedBorderLabel freeStorage;
+        private RoundedBorderLabel readsPerSec;
         private RoundedBorderLabel roundedBorderLabel2;
         private HorizontalSplitterControl horizontalSplitterControl2;
         private RoundedBorderPanel roundedBorderPanel5;
-        private RoundedBorderLabel totalStorage;
+        private RoundedBorderLabel writesPerSec;
         private RoundedBorderLabel roundedBorderLabel5;
         private ToolTip toolTip1;
 
@@ -122,11 +122,11 @@ namespace MSVMHealthMonitor
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.roundedBorderTableLayoutPanel3 = new MSVMHealthMonitor.RoundedBorderTableLayoutPanel();
             this.roundedBorderPanel2 = new MSVMHealthMonitor.RoundedBorderPanel();
-            this.freeStorage = new MSVMHealthMonitor.RoundedBorderLabel();
+            this.readsPerSec = new MSVMHealthMonitor.RoundedBorderLabel();
             this.roundedBorderLabel2 = new MSVMHealthMonitor.RoundedBorderLabel();
             this.horizontalSplitterControl2 = new MSVMHealthMonitor.HorizontalSplitterControl();
             this.roundedBorderPanel5 = new MSVMHealthMonitor.RoundedBorderPanel();
-            this.totalStorage = new MSVMHealthMonitor.RoundedBorderLabel();
+            this.writesPerSec = new MSVMHealthMonitor.RoundedBorderLabel();
             this.roundedBorderLabel5 = new MSVMHealthMonitor.RoundedBorderLabel();
             this.roundedBorderTableLayoutPanel2 = new MSVMHealthMonitor.RoundedBorderTableLayoutPanel();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
@@ -834,7 +834,7 @@ namespace MSVMHealthMonitor
             this.roundedBorderPanel2.BottomLeftRound = false;
             this.roundedBorderPanel2.BottomRightCircleRadius = 10;
             this.roundedBorderPanel2.BottomRightRound = false;
-            this.roundedBorderPanel2.Controls.Add(this.freeStorage);
+            this.roundedBorderPanel2.Controls.Add(this.readsPerSec);
             this.roundedBorderPanel2.Controls.Add(this.roundedBorderLabel2);
             this.roundedBorderPanel2.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this.roundedBorderPanel2.GradientModeEnabled = false;
@@ -849,26 +849,26 @@ namespace MSVMHealthMonitor
             this.roundedBorderPanel2.TopRightCircleRadius = 10;
             this.roundedBorderPanel2.TopRightRound = false;
             // 
-            // freeStorage
+            // readsPerSec
             // 
-            this.freeStorage.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.freeStorage.BackColor = System.Drawing.Color.White;
-            this.freeStorage.BottomLeftCircleRadius = 10;
-            this.freeStorage.BottomLeftRound = false;
-            this.freeStorage.BottomRightCircleRadius = 10;
-            this.freeStorage.BottomRightRound = false;
-            this.freeStorage.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.freeStorage.ForeColor = System.Drawing.Color.Black;
-            this.freeStorage.Location = new System.Drawing.Point(1, 34);
-            this.freeStorage.Name = "freeStorage";
-            this.freeStorage.Size = new System.Drawing.Size(117, 13);
-            this.freeStorage.TabIndex = 1;
-            this.freeStorage.Text = "0  KB/s";
-            this.freeStorage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.freeStorage.TopLeftCircleRadius = 10;
-            this.freeStorage.TopLeftRound = false;
-            this.freeStorage.TopRightCircleRadius = 10;
-            this.freeStorage.TopRightRound = false;
+            this.readsPerSec.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.readsPerSec.BackColor = System.Drawing.Color.White;
+            this.readsPerSec.BottomLeftCircleRadius = 10;
+            this.readsPerSec.BottomLeftRound = false;
+            this.readsPerSec.BottomRightCircleRadius = 10;
+            this.readsPerSec.BottomRightRound = false;
+            this.readsPerSec.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.readsPerSec.ForeColor = System.Drawing.Color.Black;
+            this.readsPerSec.Location = new System.Drawing.Point(1, 34);
+            this.readsPerSec.Name = "readsPerSec";
+            this.readsPerSec.Size = new System.Drawing.Size(117, 13);
+            this.readsPerSec.TabIndex = 1;
+            this.readsPerSec.Text = "0  KB/s";
+            this.readsPerSec.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.readsPerSec.TopLeftCircleRadius = 10;
+            this.readsPerSec.TopLeftRound = false;
+            this.readsPerSec.TopRightCircleRadius = 10;
+            this.readsPerSec.TopRightRound = false;
             // 
             // roundedBorderLabel2
             // 
@@ -914,7 +914,7 @@ namespace MSVMHealthMonitor
             this.roundedBorderPanel5.BottomLeftRound = false;
             this.roundedBorderPanel5.BottomRightCircleRadius = 10;
             this.roundedBorderPanel5.BottomRightRound = false;
-            this.roundedBorderPanel5.Controls.Add(this.totalStorage);
+            this.roundedBorderPanel5.Controls.Add(this.writesPerSec);
             this.roundedBorderPanel5.Controls.Add(this.roundedBorderLabel5);
             this.roundedBorderPanel5.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this.roundedBorderPanel5.GradientModeEnabled = false;
@@ -929,25 +929,25 @@ namespace MSVMHealthMonitor
             this.roundedBorderPanel5.TopRightCircleRadius = 10;
             this.roundedBorderPanel5.TopRightRound = false;
             // 
-            // totalStorage
+            // writesPerSec
             // 
-            this.totalStorage.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.totalStorage.BottomLeftCircleRadius = 10;
-            this.totalStorage.BottomLeftRound = false;
-            this.totalStorage.BottomRightCircleRadius = 10;
-            this.totalStorage.BottomRightRound = false;
-            this.totalStorage.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.totalStorage.ForeColor = System.Drawing.Color.Black;
-            this.totalStorage.Location = new System.Drawing.Point(2, 34);
-            this.totalStorage.Name = "totalStorage";
-            this.totalStorage.Size = new System.Drawing.Size(117, 13);
-            this.totalStorage.TabIndex = 3;
-            this.totalStorage.Text = "0 KB/s";
-            this.totalStorage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.totalStorage.TopLeftCircleRadius = 10;
-            this.totalStorage.TopLeftRound = false;
-            this.totalStorage.TopRightCircleRadius = 10;
-            this.totalStorage.TopRightRound = false;
+            this.writesPerSec.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.writesPerSec.BottomLeftCircleRadius = 10;
+            this.writesPerSec.BottomLeftRound = false;
+            this.writesPerSec.BottomRightCircleRadius = 10;
+            this.writesPerSec.BottomRightRound = false;
+            this.writesPerSec.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.writesPerSec.ForeColor = System.Drawing.Color.Black;
+            this.writesPerSec.Location = new System.Drawing.Point(2, 34);
+            this.writesPerSec.Name = "writesPerSec";
+            this.writesPerSec.Size = new System.Drawing.Size(117, 13);
+            this.writesPerSec.TabIndex = 3;
+            this.writesPerSec.Text = "0 KB/s";
+            this.writesPerSec.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.writesPerSec.TopLeftCircleRadius = 10;
+            this.writesPerSec.TopLeftRound = false;
+            this.writesPerSec.TopRightCircleRadius = 10;
+            this.writesPerSec.TopRightRound = false;
             // 
             // roundedBorderLabel5
             // 

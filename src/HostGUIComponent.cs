@@ -165,8 +165,8 @@ namespace MSVMHealthMonitor
 
             //Display results on GUI
             numDisk.Text = getDiskValue(freeSize) + " Free of " + getDiskValue(totalSize);
-            freeStorage.Text = getDiskCounterForUnit(readRate, getDiskUnit(readRate)) + getDiskUnitByRate(readRate, "B/s");
-            totalStorage.Text = getDiskCounterForUnit(writeRate, getDiskUnit(writeRate)) + getDiskUnitByRate(writeRate, "B/s");
+            readsPerSec.Text = getDiskCounterForUnit(readRate, getDiskUnit(readRate)) + getDiskUnitByRate(readRate, "B/s");
+            writesPerSec.Text = getDiskCounterForUnit(writeRate, getDiskUnit(writeRate)) + getDiskUnitByRate(writeRate, "B/s");
 
             vmHostDetails["readsPerSec"] = getDiskCounterForUnit(readRate, getDiskUnit(readRate));
             vmHostDetails["writesPerSec"] = getDiskCounterForUnit(writeRate, getDiskUnit(writeRate));
@@ -359,8 +359,8 @@ namespace MSVMHealthMonitor
 
             // Storage
             numDisk.Text = "0 MB Free of 0 MB";
-            freeStorage.Text = "0 KB/s";
-            totalStorage.Text = "0 KB/s";
+            readsPerSec.Text = "0 KB/s";
+            writesPerSec.Text = "0 KB/s";
 
             // Memory
             totalMemory.Text = "0 MB in Total";

@@ -87,7 +87,7 @@ namespace MSVMHealthMonitor
 			// AutoScrollPosition is negative once the panel has scrolled. Translating by it moves
 			// the drawing up and left with the scroll offset. Without it, the report would stay
 			// still while the scrollbars move.
-			e.Graphics.TranslateTransform(this.sqlReportPanel.AutoScrollPosition.X, this.sqlReportPanel.AutoScrollPosition.Y);
+			e.Graphics.TranslateTransform(this.reportPanel.AutoScrollPosition.X, this.reportPanel.AutoScrollPosition.Y);
 
 			// The preview layout uses 8 mm rows and places the VM heading 15 mm below the previous
 			// block.
@@ -759,7 +759,7 @@ namespace MSVMHealthMonitor
 				// The panel scrolls 3.1 pixels per layout unit, with a floor of 1200. A height1 of
 				// 500 gives 1550, and a height1 of 300 gives 930, which is raised to 1200.
 				double scrollHeight = height1 * 3.1;
-				sqlReportPanel.AutoScrollMinSize = new Size(500, Math.Max((int)scrollHeight, 1200));
+				reportPanel.AutoScrollMinSize = new Size(500, Math.Max((int)scrollHeight, 1200));
 			}
 			catch (Exception E)
 			{
@@ -1254,7 +1254,7 @@ namespace MSVMHealthMonitor
 		#region Variables
 		private Label reportSendLabel;
 		private Label reportSaveLabel;
-		private Panel sqlReportPanel;
+		private Panel reportPanel;
 		private Label reportPrintLabel;
 		private IContainer components;
 
@@ -1290,7 +1290,7 @@ namespace MSVMHealthMonitor
 			reportPrintLabel = new System.Windows.Forms.Label();
 			reportSendLabel = new System.Windows.Forms.Label();
 			reportSaveLabel = new System.Windows.Forms.Label();
-			sqlReportPanel = new System.Windows.Forms.Panel();
+			reportPanel = new System.Windows.Forms.Panel();
 			this.SuspendLayout();
 			// 
 			// reportPrintLabel
@@ -1333,16 +1333,16 @@ namespace MSVMHealthMonitor
 			reportSaveLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			reportSaveLabel.Click += new System.EventHandler(this.reportSaveLabel_Click);
 			// 
-			// sqlReportPanel
+			// reportPanel
 			// 
-            sqlReportPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            sqlReportPanel.AutoScroll = true;
-            sqlReportPanel.BackColor = System.Drawing.Color.White;
-            sqlReportPanel.Location = new System.Drawing.Point(0, 40);
-            sqlReportPanel.Name = "sqlReportPanel";
-            sqlReportPanel.Size = new System.Drawing.Size(785, 730);
-            sqlReportPanel.TabIndex = 4;
-            sqlReportPanel.Paint += new System.Windows.Forms.PaintEventHandler(Pdf_Paint);
+            reportPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            reportPanel.AutoScroll = true;
+            reportPanel.BackColor = System.Drawing.Color.White;
+            reportPanel.Location = new System.Drawing.Point(0, 40);
+            reportPanel.Name = "reportPanel";
+            reportPanel.Size = new System.Drawing.Size(785, 730);
+            reportPanel.TabIndex = 4;
+            reportPanel.Paint += new System.Windows.Forms.PaintEventHandler(Pdf_Paint);
 			// 
 			// ReportForm
 			// 
@@ -1353,7 +1353,7 @@ namespace MSVMHealthMonitor
 			this.Controls.Add(reportPrintLabel);
 			this.Controls.Add(reportSendLabel);
 			this.Controls.Add(reportSaveLabel);
-			this.Controls.Add(sqlReportPanel);
+			this.Controls.Add(reportPanel);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximumSize = new System.Drawing.Size(800, 2000);
 			this.MinimumSize = new System.Drawing.Size(800, 38);

@@ -28,7 +28,7 @@ namespace MSVMHealthMonitor
         private System.Windows.Forms.Button connectButton;
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Label minuteLabel;
-        private System.Windows.Forms.Label coprightLabel;
+        private System.Windows.Forms.Label copyrightLabel;
         private System.Windows.Forms.PictureBox melogo;
         private System.Windows.Forms.PictureBox closeBox;
         private System.Windows.Forms.PictureBox helpBox;
@@ -52,7 +52,7 @@ namespace MSVMHealthMonitor
         private string ipAddr1 = "";
         private string ipAddr2 = "";
         private System.Windows.Forms.Label lbl_Domain1;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lbl_Domain2;
         private TextBoxUserControl tbuc_Domain2;
         private TextBoxUserControl tbuc_Domain1;
         public bool cancel = false;
@@ -106,7 +106,7 @@ namespace MSVMHealthMonitor
             this.connectButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             this.minuteLabel = new System.Windows.Forms.Label();
-            this.coprightLabel = new System.Windows.Forms.Label();
+            this.copyrightLabel = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.melogo = new System.Windows.Forms.PictureBox();
             this.BottomPanel = new System.Windows.Forms.Panel();
@@ -118,7 +118,7 @@ namespace MSVMHealthMonitor
             this.cpuLabel1 = new System.Windows.Forms.Label();
             this.host2 = new MyGroupBox();
             this.tbuc_Domain2 = new TextBoxUserControl();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbl_Domain2 = new System.Windows.Forms.Label();
             this.passwdTextBox2 = new TextBoxUserControl();
             this.userTextBox2 = new TextBoxUserControl();
             this.hostTextBox2 = new TextBoxUserControl();
@@ -291,16 +291,16 @@ namespace MSVMHealthMonitor
             this.minuteLabel.Text = "mins";
             this.minuteLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // coprightLabel
+            // copyrightLabel
             // 
-            this.coprightLabel.AutoSize = true;
-            this.coprightLabel.BackColor = System.Drawing.Color.Transparent;
-            this.coprightLabel.ForeColor = System.Drawing.Color.LightGray;
-            this.coprightLabel.Location = new System.Drawing.Point(8, 12);
-            this.coprightLabel.Name = "coprightLabel";
-            this.coprightLabel.Size = new System.Drawing.Size(211, 13);
-            this.coprightLabel.TabIndex = 0;
-            this.coprightLabel.Text = "© EVDEZA Corp. All Rights Reserved.";
+            this.copyrightLabel.AutoSize = true;
+            this.copyrightLabel.BackColor = System.Drawing.Color.Transparent;
+            this.copyrightLabel.ForeColor = System.Drawing.Color.LightGray;
+            this.copyrightLabel.Location = new System.Drawing.Point(8, 12);
+            this.copyrightLabel.Name = "copyrightLabel";
+            this.copyrightLabel.Size = new System.Drawing.Size(211, 13);
+            this.copyrightLabel.TabIndex = 0;
+            this.copyrightLabel.Text = "© EVDEZA Corp. All Rights Reserved.";
             // 
             // melogo
             // 
@@ -321,7 +321,7 @@ namespace MSVMHealthMonitor
             this.BottomPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(110)))), ((int)(((byte)(159)))));
             this.BottomPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.BottomPanel.Controls.Add(this.melogo);
-            this.BottomPanel.Controls.Add(this.coprightLabel);
+            this.BottomPanel.Controls.Add(this.copyrightLabel);
             this.BottomPanel.Location = new System.Drawing.Point(0, 298);
             this.BottomPanel.Margin = new System.Windows.Forms.Padding(0);
             this.BottomPanel.Name = "BottomPanel";
@@ -422,7 +422,7 @@ namespace MSVMHealthMonitor
             this.host2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(30)))), ((int)(((byte)(110)))), ((int)(((byte)(159)))));
             this.host2.BorderColor = System.Drawing.Color.FromArgb(80, 120, 180);
             this.host2.Controls.Add(this.tbuc_Domain2);
-            this.host2.Controls.Add(this.label1);
+            this.host2.Controls.Add(this.lbl_Domain2);
             this.host2.Controls.Add(this.passwdTextBox2);
             this.host2.Controls.Add(this.userTextBox2);
             this.host2.Controls.Add(this.hostTextBox2);
@@ -455,15 +455,15 @@ namespace MSVMHealthMonitor
             this.tbuc_Domain2.TextType = "Normal";
             this.toolTip1.SetToolTip(this.tbuc_Domain2, "Please enter the Hostname / IP Address of the Host-2");
             // 
-            // label1
+            // lbl_Domain2
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.label1.Location = new System.Drawing.Point(6, 63);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(42, 13);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "Domain";
+            this.lbl_Domain2.AutoSize = true;
+            this.lbl_Domain2.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            this.lbl_Domain2.Location = new System.Drawing.Point(6, 63);
+            this.lbl_Domain2.Name = "lbl_Domain2";
+            this.lbl_Domain2.Size = new System.Drawing.Size(42, 13);
+            this.lbl_Domain2.TabIndex = 5;
+            this.lbl_Domain2.Text = "Domain";
             // 
             // passwdTextBox2
             // 

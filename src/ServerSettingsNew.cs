@@ -44,7 +44,7 @@ namespace MSVMHealthMonitor
         private Button connectButton;
         private MyGroupBox host2;
         private TextBoxUserControl tbuc_Domain2;
-        private Label label1;
+        private Label lbl_Domain2;
         private TextBoxUserControl passwdTextBox2;
         private TextBoxUserControl userTextBox2;
         private TextBoxUserControl hostTextBox2;
@@ -594,7 +594,7 @@ namespace MSVMHealthMonitor
             this.cpuLabel1 = new Label();
             this.host2 = new MyGroupBox();
             this.tbuc_Domain2 = new TextBoxUserControl();
-            this.label1 = new Label();
+            this.lbl_Domain2 = new Label();
             this.passwdTextBox2 = new TextBoxUserControl();
             this.userTextBox2 = new TextBoxUserControl();
             this.hostTextBox2 = new TextBoxUserControl();
@@ -914,7 +914,7 @@ namespace MSVMHealthMonitor
             this.host2.BackColor = Color.WhiteSmoke;
             this.host2.BorderColor = Color.WhiteSmoke;
             this.host2.Controls.Add(this.tbuc_Domain2);
-            this.host2.Controls.Add(this.label1);
+            this.host2.Controls.Add(this.lbl_Domain2);
             this.host2.Controls.Add(this.passwdTextBox2);
             this.host2.Controls.Add(this.userTextBox2);
             this.host2.Controls.Add(this.hostTextBox2);
@@ -948,15 +948,15 @@ namespace MSVMHealthMonitor
             this.tbuc_Domain2.TextType = "Normal";
             this.toolTip1.SetToolTip(this.tbuc_Domain2, "Please enter the Hostname / IP Address of the Host-2");
             // 
-            // label1
+            // lbl_Domain2
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new Point(6, 75);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(43, 13);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "Domain";
+            this.lbl_Domain2.AutoSize = true;
+            this.lbl_Domain2.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lbl_Domain2.Location = new Point(6, 75);
+            this.lbl_Domain2.Name = "lbl_Domain2";
+            this.lbl_Domain2.Size = new Size(43, 13);
+            this.lbl_Domain2.TabIndex = 5;
+            this.lbl_Domain2.Text = "Domain";
             // 
             // passwdTextBox2
             // 

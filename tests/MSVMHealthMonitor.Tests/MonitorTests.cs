@@ -108,8 +108,8 @@ namespace MSVMHealthMonitor.Tests
                 Assert.Equal("CPU (2 Cores):", Gui.Find<Label>(view, "cpuLabel").Text);
                 Assert.Equal("25% Utilization", Gui.Find<Label>(view, "cpuUtilization").Text);
                 Assert.Equal("200  GB Free of 500  GB", Gui.Find<Label>(view, "numDisk").Text);
-                Assert.Equal("5 MB/s", Gui.Find<Label>(view, "freeStorage").Text);
-                Assert.Equal("2 MB/s", Gui.Find<Label>(view, "totalStorage").Text);
+                Assert.Equal("5 MB/s", Gui.Find<Label>(view, "readsPerSec").Text);
+                Assert.Equal("2 MB/s", Gui.Find<Label>(view, "writesPerSec").Text);
                 Assert.Equal("32  GB in Total", Gui.Find<Label>(view, "totalMemory").Text);
                 Assert.Equal("62.5 %", Gui.Find<Label>(view, "memUtilization").Text);
                 Assert.Equal("9.54 Mb/s", Gui.Find<Label>(view, "rxBytes").Text);
