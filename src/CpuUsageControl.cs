@@ -316,48 +316,47 @@ namespace MSVMHealthMonitor
             }
             segmentBrush.Dispose();
             Pen pen = new Pen(Color.Black);
-            int value;
-            value = this.Height;
+            int height = this.Height;
             int width = this.Width;
-            int LX = 0;
-            int TLY = 0;
-            int TRX = 0;
-            int BLY = this.Height;
-            int BLX = 0;
-            int BRY = this.Height;
-            int BRX = this.Width;
-            int BRTRY = this.Height;
-            int BLTLX = this.Width;
-            int BRRY = this.Height;
-            int TRRX = this.Width;
-            int TRBRX = 0;
-            int TLBLX = this.Width;
-            int TRY = 0;
-            int TLX = 0;
-            int TLTRY = 0;
+            int leftLineStartX = 0;
+            int leftLineStartY = 0;
+            int leftLineEndX = 0;
+            int leftLineEndY = this.Height;
+            int bottomLineStartX = 0;
+            int bottomLineStartY = this.Height;
+            int bottomLineEndX = this.Width;
+            int bottomLineEndY = this.Height;
+            int rightLineStartX = this.Width;
+            int rightLineStartY = this.Height;
+            int rightLineEndX = this.Width;
+            int rightLineEndY = 0;
+            int topLineStartX = this.Width;
+            int topLineStartY = 0;
+            int topLineEndX = 0;
+            int topLineEndY = 0;
             // The outline uses the whole control's size, not panel1's, and is rebuilt and assigned
             // to Region on every paint of panel1.
             GraphicsPath GraphicPath = new GraphicsPath();
             
             if (this.topLeftRound)
             {
-                TLY = this.topLeftCircleRadius;
-                TLX = this.topLeftCircleRadius;
+                leftLineStartY = this.topLeftCircleRadius;
+                topLineEndX = this.topLeftCircleRadius;
             }
             if (this.bottomLeftRound)
             {
-                BLY = value - this.bottomLeftCircleRadius;
-                BLX = this.bottomLeftCircleRadius;
+                leftLineEndY = height - this.bottomLeftCircleRadius;
+                bottomLineStartX = this.bottomLeftCircleRadius;
             }
             if (this.bottomRightRound)
             {
-                BRX = this.Width - this.bottomRightCircleRadius;
-                BRRY = this.Height - this.bottomRightCircleRadius;
+                bottomLineEndX = this.Width - this.bottomRightCircleRadius;
+                rightLineStartY = this.Height - this.bottomRightCircleRadius;
             }
             if (this.topRightRound)
             {
-                TRBRX = this.topRightCircleRadius;
-                TLBLX = this.Width - this.topRightCircleRadius;
+                rightLineEndY = this.topRightCircleRadius;
+                topLineStartX = this.Width - this.topRightCircleRadius;
             }
             if (this.topLeftRound)
             {
@@ -365,22 +364,22 @@ namespace MSVMHealthMonitor
                 // curve spans that many pixels.
                 GraphicPath.AddArc(new Rectangle(0, 0, this.topLeftCircleRadius, this.topLeftCircleRadius), -90, -90);
             }
-            GraphicPath.AddLine(new Point(LX, TLY), new Point(TRX, BLY));                                                          
+            GraphicPath.AddLine(new Point(leftLineStartX, leftLineStartY), new Point(leftLineEndX, leftLineEndY));                                                          
             if (this.bottomLeftRound)
             {
                 GraphicPath.AddArc(new Rectangle(0,this.Height - this.bottomLeftCircleRadius , this.bottomLeftCircleRadius, this.bottomLeftCircleRadius), 180, -90);
             }
-            GraphicPath.AddLine(new Point(BLX, BRY), new Point(BRX, BRTRY));
+            GraphicPath.AddLine(new Point(bottomLineStartX, bottomLineStartY), new Point(bottomLineEndX, bottomLineEndY));
             if (this.bottomRightRound)
             {
                 GraphicPath.AddArc(new Rectangle(this.Width - this.bottomRightCircleRadius, this.Height - this.bottomRightCircleRadius, this.bottomRightCircleRadius, this.bottomRightCircleRadius), -270, -90);
             }
-            GraphicPath.AddLine(new Point(BLTLX, BRRY), new Point(TRRX, TRBRX));
+            GraphicPath.AddLine(new Point(rightLineStartX, rightLineStartY), new Point(rightLineEndX, rightLineEndY));
             if (this.topRightRound)
             {
                 GraphicPath.AddArc(this.Width - this.topRightCircleRadius, 0, this.topRightCircleRadius, this.topRightCircleRadius, 0, -90);
             }
-            GraphicPath.AddLine(new Point(TLBLX, TRY), new Point(TLX, TLTRY));
+            GraphicPath.AddLine(new Point(topLineStartX, topLineStartY), new Point(topLineEndX, topLineEndY));
             GraphicPath.CloseFigure();
 
             Region oldRegion = this.Region;

@@ -106,74 +106,74 @@ namespace MSVMHealthMonitor
             Graphics g = e.Graphics;
             Pen pen ;
             pen = new Pen(Color.Black);
-            int GHeight = Height;
-            int GWidth = Width;
-            int StartX = 0;
-            int StartY = 0;
-            int AX = 0;
-            int AY = Height;
-            int SX = 0;
-            int SY = Height;
-            int BX = Width;
-            int BY = Height;
-            int CX = Width;
-            int CY = Height;
-            int DX = Width;
-            int DY = 0;
-            int EX = Width;
-            int EY = 0;
-            int FX = 0;
-            int FY = 0;
-            GraphicsPath g1 = new GraphicsPath();
+            int height = Height;
+            int width = Width;
+            int leftLineStartX = 0;
+            int leftLineStartY = 0;
+            int leftLineEndX = 0;
+            int leftLineEndY = Height;
+            int bottomLineStartX = 0;
+            int bottomLineStartY = Height;
+            int bottomLineEndX = Width;
+            int bottomLineEndY = Height;
+            int rightLineStartX = Width;
+            int rightLineStartY = Height;
+            int rightLineEndX = Width;
+            int rightLineEndY = 0;
+            int topLineStartX = Width;
+            int topLineStartY = 0;
+            int topLineEndX = 0;
+            int topLineEndY = 0;
+            GraphicsPath path = new GraphicsPath();
             // Line endpoints move inward by the radius only on rounded corners, so the straight
             // edges meet the arcs.
             if (topLeftRound)
             {
-                StartY = topLeftCircleRadius;
-                FX = topLeftCircleRadius;
+                leftLineStartY = topLeftCircleRadius;
+                topLineEndX = topLeftCircleRadius;
             }
             if (bottomLeftRound)
             {
-                AY = GHeight - bottomLeftCircleRadius;
-                SX = bottomLeftCircleRadius;
+                leftLineEndY = height - bottomLeftCircleRadius;
+                bottomLineStartX = bottomLeftCircleRadius;
             }
             if (bottomRightRound)
             {
-                BX = Width - bottomRightCircleRadius;
-                CY = Height - bottomRightCircleRadius;
+                bottomLineEndX = Width - bottomRightCircleRadius;
+                rightLineStartY = Height - bottomRightCircleRadius;
             }
             if (topRightRound)
             {
-                DY = topRightCircleRadius;
-                EX = Width - topRightCircleRadius;
+                rightLineEndY = topRightCircleRadius;
+                topLineStartX = Width - topRightCircleRadius;
             }
             if (topLeftRound)
             {
-                g1.AddArc(new Rectangle(0, 0, topLeftCircleRadius, topLeftCircleRadius), -90, -90);
+                path.AddArc(new Rectangle(0, 0, topLeftCircleRadius, topLeftCircleRadius), -90, -90);
             }
-            g1.AddLine(new Point(StartX, StartY), new Point(AX, AY));
+            path.AddLine(new Point(leftLineStartX, leftLineStartY), new Point(leftLineEndX, leftLineEndY));
             if (bottomLeftRound)
             {
-                g1.AddArc(new Rectangle(0, GHeight - bottomLeftCircleRadius, bottomLeftCircleRadius, bottomLeftCircleRadius), 180, -90);
+                path.AddArc(new Rectangle(0, height - bottomLeftCircleRadius, bottomLeftCircleRadius, bottomLeftCircleRadius), 180, -90);
             }
-            g1.AddLine(new Point(SX, SY), new Point(BX, BY));
+            path.AddLine(new Point(bottomLineStartX, bottomLineStartY), new Point(bottomLineEndX, bottomLineEndY));
             if (bottomRightRound)
             {
-                g1.AddArc(new Rectangle(GWidth - bottomRightCircleRadius, GHeight - bottomRightCircleRadius, bottomRightCircleRadius, bottomRightCircleRadius), -270, -90);
+                path.AddArc(new Rectangle(width - bottomRightCircleRadius, height - bottomRightCircleRadius, bottomRightCircleRadius, bottomRightCircleRadius), -270, -90);
             }
-            g1.AddLine(new Point(CX, CY), new Point(DX, DY));
+            path.AddLine(new Point(rightLineStartX, rightLineStartY), new Point(rightLineEndX, rightLineEndY));
             if (topRightRound)
             {
-                g1.AddArc(GWidth - topRightCircleRadius, 0, topRightCircleRadius, topRightCircleRadius, 0, -90);
+                path.AddArc(width - topRightCircleRadius, 0, topRightCircleRadius, topRightCircleRadius, 0, -90);
             }
-            g1.AddLine(new Point(EX, EY), new Point(FX, FY));
-            g1.CloseFigure();
+            path.AddLine(new Point(topLineStartX, topLineStartY), new Point(topLineEndX, topLineEndY));
+            path.CloseFigure();
             // Replacing Region clips both drawing and mouse hits to the rounded outline; it is
             // rebuilt on every paint, so size changes are picked up.
             Region oldRegion = Region;
-            Region = new Region(g1);
+            Region = new Region(path);
             if (oldRegion != null) oldRegion.Dispose();
-            g1.Dispose();
+            path.Dispose();
             pen.Dispose();
             // Without the gradient the base background from base.OnPaint shows through.
             if (gradientModeEnabled)
