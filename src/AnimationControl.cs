@@ -345,7 +345,7 @@ namespace MSVMHealthMonitor
 		
 		
 		
-        #region Windows Form Designer generated codescope=public
+        #region Windows Form Designer generated code
 
         /// <summary> 
         /// Required designer variable.

@@ -40,8 +40,7 @@ namespace MSVMHealthMonitor
             {
                 // Keeps the text after the first backslash; with no backslash IndexOf gives -1, so
                 // the whole device ID is returned.
-                string temp = deviceID.Substring(deviceID.IndexOf('\\') + 1);
-                return temp;
+                return deviceID.Substring(deviceID.IndexOf('\\') + 1);
             }
         }
 

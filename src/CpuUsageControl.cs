@@ -277,8 +277,6 @@ namespace MSVMHealthMonitor
         {
             Graphics g = e.Graphics;
 
-            Pen pen2 = new Pen(Color.DarkGreen);
-            Pen pen1 = new Pen(Color.FromArgb(0, 255, 0));
             Color myColor = normalColor;
             
             // Critical is tested first so a usage above both limits takes the critical colour.
@@ -315,7 +313,6 @@ namespace MSVMHealthMonitor
                 loopStart = loopStart - 2;
             }
             segmentBrush.Dispose();
-            Pen pen = new Pen(Color.Black);
             int height = this.Height;
             int width = this.Width;
             int leftLineStartX = 0;
@@ -386,9 +383,6 @@ namespace MSVMHealthMonitor
             this.Region = new Region(GraphicPath);
             if (oldRegion != null) oldRegion.Dispose();
             GraphicPath.Dispose();
-            pen.Dispose();
-            pen1.Dispose();
-            pen2.Dispose();
         }
 	}
 }

@@ -47,12 +47,9 @@ namespace MSVMHealthMonitor
         /// </summary>
         public int getRelativeWidth(int w)
         {
-            double temp;
             double currentWidth= Convert.ToDouble(MainForm.formWidth); // width of the parent
-            double originalWidth= Convert.ToDouble (507);
-            temp= Convert.ToDouble(currentWidth / originalWidth);
-            double tempWidth = (temp * w);
-            return Convert.ToInt32(tempWidth);
+            double originalWidth= 507;
+            return Convert.ToInt32(currentWidth / originalWidth * w);
 
         }
 
@@ -62,12 +59,9 @@ namespace MSVMHealthMonitor
         /// </summary>
         public int getRelativeHeight(int h)
         {
-            double temp;
             double currentHeight= Convert.ToDouble(MainForm.formHeight); // Height of the parent
-            double originalHeight = Convert.ToDouble(619);
-            temp = Convert.ToDouble(currentHeight / originalHeight);
-            double tempHeight = (temp * h);
-            return Convert.ToInt32(tempHeight);
+            double originalHeight = 619;
+            return Convert.ToInt32(currentHeight / originalHeight * h);
         }
 
 
@@ -103,7 +97,6 @@ namespace MSVMHealthMonitor
             int h = this.Height;
             int w = this.Width;
             Graphics g = e.Graphics;
-            Pen p = new Pen(Color.FromArgb(200, 200, 200));
             GraphicsPath oPath = new GraphicsPath();
             Rectangle rct = new Rectangle(0, 0, 10, 10);
             oPath.AddArc(rct, -90f, -90f);
@@ -125,7 +118,6 @@ namespace MSVMHealthMonitor
             this.Region = oRegion;
             if (oldRegion != null) oldRegion.Dispose();
             oPath.Dispose();
-            p.Dispose();
         }
 
         private void MessageOKButton_Click(object sender, EventArgs e)

@@ -121,9 +121,9 @@ namespace MSVMHealthMonitor
             cpuUsageControl1.Usage = Convert.ToInt32(utilization);
 
             // calculate and set the Hypervisor/guest cpu time
-            cpuUsageControl1.Guest = Convert.ToUInt64(hostcpuData.PercentGuestRunTime);
-            ulong hyperv = Convert.ToUInt64(hostcpuData.PercentHypervisorRunTime);
-            ulong guest = Convert.ToUInt64(hostcpuData.PercentGuestRunTime);
+            cpuUsageControl1.Guest = hostcpuData.PercentGuestRunTime;
+            ulong hyperv = hostcpuData.PercentHypervisorRunTime;
+            ulong guest = hostcpuData.PercentGuestRunTime;
             // The hypervisor share is taken from raw run times and the guest share is the
             // remainder, so the two always add to 100. For example, 25 and 75 give 25.0 and 75.0.
             // With no run time at all both are 0.
@@ -132,7 +132,7 @@ namespace MSVMHealthMonitor
             double guestPercent = (hyperv + guest) == 0 ? 0 : 100.00 - hypervPercent;
 
             vmHostDetails["cpuGuest"] = guestPercent;
-            cpuUsageControl1.HyperV = Convert.ToUInt64(hostcpuData.PercentHypervisorRunTime);
+            cpuUsageControl1.HyperV = hostcpuData.PercentHypervisorRunTime;
             vmHostDetails["cpuHyperv"] = hypervPercent;
 
             // redraw the CPU progress bar with the correct values

@@ -51,16 +51,6 @@ namespace MSVMHealthMonitor
 			this.Focus();
 			this.vmHostDetails = vmHostDetails;
 			this.vmDetails = ht;
-			foreach (var key in ht.Keys)
-			{
-				var value = (string) key;
-				var hashTableValue = (Hashtable) ht[value];
-				var nested = hashTableValue.Keys;
-				foreach (var nestedKey in nested)
-				{
-					var nestedValue = (string) nestedKey;
-				}
-			}
 			InitializeComponent();
 
 			ToolTip toolTip1 = new ToolTip();
@@ -82,8 +72,6 @@ namespace MSVMHealthMonitor
 
 		private void Pdf_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			Graphics g = e.Graphics;
-
 			// AutoScrollPosition is negative once the panel has scrolled. Translating by it moves
 			// the drawing up and left with the scroll offset. Without it, the report would stay
 			// still while the scrollbars move.
@@ -114,7 +102,6 @@ namespace MSVMHealthMonitor
 		{
 			try
 			{
-				System.Windows.Forms.Form saveForm = new System.Windows.Forms.Form();
 				PdfDocument document = new PdfDocument();
 				PdfPage page = document.AddPage();
 				page.Orientation = PdfSharp.PageOrientation.Portrait;
@@ -137,7 +124,7 @@ namespace MSVMHealthMonitor
 				curgfx.DrawRectangle(greyBrush, XUnit.FromMillimeter(0), XUnit.FromMillimeter(0), XUnit.FromMillimeter(210), XUnit.FromMillimeter(20));
 				curgfx.DrawImage(MSVMHealthMonitor.Properties.Resources.freetoolslogo, XUnit.FromMillimeter(10), XUnit.FromMillimeter(1));
 				curgfx.DrawString("Hyperv Performance Monitor", fontHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(135), XUnit.FromMillimeter(10));
-				curgfx.DrawString(Convert.ToString(currentTimeForHeader), fontTimeStamp, XBrushes.Gray, XUnit.FromMillimeter(135), XUnit.FromMillimeter(16));
+				curgfx.DrawString(currentTimeForHeader, fontTimeStamp, XBrushes.Gray, XUnit.FromMillimeter(135), XUnit.FromMillimeter(16));
 				// The host name goes beside the label at 30 mm. A long name can run into nothing
 				// else on this line.
 				curgfx.DrawString("Snapshot : ", fontSummaryHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(10), XUnit.FromMillimeter(28));
@@ -563,7 +550,7 @@ namespace MSVMHealthMonitor
 				curgfx.DrawRectangle(greyBrush, XUnit.FromMillimeter(0), XUnit.FromMillimeter(0), XUnit.FromMillimeter(210), XUnit.FromMillimeter(20));
 				curgfx.DrawImage(MSVMHealthMonitor.Properties.Resources.freetoolslogo, XUnit.FromMillimeter(10), XUnit.FromMillimeter(1));
 				curgfx.DrawString("Hyperv Performance Monitor", fontHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(175), XUnit.FromMillimeter(10));
-				curgfx.DrawString(Convert.ToString(currentTimeForHeader), fontTimeStamp, XBrushes.Gray, XUnit.FromMillimeter(175), XUnit.FromMillimeter(16));
+				curgfx.DrawString(currentTimeForHeader, fontTimeStamp, XBrushes.Gray, XUnit.FromMillimeter(175), XUnit.FromMillimeter(16));
 				curgfx.DrawString("Snapshot : ", fontSummaryHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(10), XUnit.FromMillimeter(28));
 				curgfx.DrawString(vmHostDetails["hostName"].ToString(), fontSummaryHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(40), XUnit.FromMillimeter(28));
 				curgfx.DrawString("Server Details", fontSummaryHeader, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(38));
@@ -818,9 +805,9 @@ namespace MSVMHealthMonitor
 					// PrintPage is attached only after OK, and each click makes a new
 					// PrintDocument, so the handler is never attached twice.
 					pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
-					pd.DocumentName = vmHostDetails["hostName"].ToString() + "_" + Convert.ToString(currentTimeForHeader);
+					pd.DocumentName = vmHostDetails["hostName"].ToString() + "_" + currentTimeForHeader;
 					// Both names are the host name plus the form's fixed timestamp.
-					pd.DefaultPageSettings.PrinterSettings.PrintFileName = vmHostDetails["hostName"].ToString() + "_" + Convert.ToString(currentTimeForHeader);
+					pd.DefaultPageSettings.PrinterSettings.PrintFileName = vmHostDetails["hostName"].ToString() + "_" + currentTimeForHeader;
 					pd.Print();
 				}
 			}
@@ -833,8 +820,6 @@ namespace MSVMHealthMonitor
 
 		private void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs ev)
 		{
-			Graphics g = ev.Graphics;
-
 			// The size given here matches the 827 x 1070 paper size set on the document.
 			PdfSharp.Drawing.XGraphics curgfx = PdfSharp.Drawing.XGraphics.FromGraphics(ev.Graphics, new PdfSharp.Drawing.XSize(827, 1070));
 			// pageref counts from 0 and Render counts pages from 1.
@@ -874,7 +859,7 @@ namespace MSVMHealthMonitor
 					curgfx.DrawRectangle(greyBrush, XUnit.FromMillimeter(0), XUnit.FromMillimeter(0), XUnit.FromMillimeter(210), XUnit.FromMillimeter(20));
 					curgfx.DrawImage(MSVMHealthMonitor.Properties.Resources.freetoolslogo, XUnit.FromMillimeter(10), XUnit.FromMillimeter(1));
 					curgfx.DrawString("HyperV Performance Monitor", fontHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(210), XUnit.FromMillimeter(10));
-					curgfx.DrawString(Convert.ToString(currentTimeForHeader), fontTimeStamp, XBrushes.Gray, XUnit.FromMillimeter(210), XUnit.FromMillimeter(16));
+					curgfx.DrawString(currentTimeForHeader, fontTimeStamp, XBrushes.Gray, XUnit.FromMillimeter(210), XUnit.FromMillimeter(16));
 					curgfx.DrawString("Snapshot : ", fontSummaryHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(10), XUnit.FromMillimeter(28));
 					curgfx.DrawString(vmHostDetails["hostName"].ToString(), fontSummaryHeader, XBrushes.DarkSlateGray, XUnit.FromMillimeter(40), XUnit.FromMillimeter(28));
 					curgfx.DrawString("Server Details", fontSummaryHeader, XBrushes.Black, XUnit.FromMillimeter(10), XUnit.FromMillimeter(38));

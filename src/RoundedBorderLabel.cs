@@ -123,9 +123,6 @@ namespace MSVMHealthMonitor
             // The graphics object to draw with
             System.Drawing.Graphics gr = e.Graphics;
 
-            System.Drawing.Pen redPen = new System.Drawing.Pen(System.Drawing.Color.
-               Black);
-
             int height = this.Height;
             int width = this.Width;
             //lines and arcs start from the top left corner and go counter-clockwise around 
@@ -213,7 +210,6 @@ namespace MSVMHealthMonitor
             using (SolidBrush backBrush = new SolidBrush(this.BackColor))
                 gr.FillPath(backBrush, path);
             path.Dispose();
-            redPen.Dispose();
         }
     }
 }

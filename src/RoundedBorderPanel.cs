@@ -104,8 +104,6 @@ namespace MSVMHealthMonitor
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            Pen pen ;
-            pen = new Pen(Color.Black);
             int height = Height;
             int width = Width;
             int leftLineStartX = 0;
@@ -174,7 +172,6 @@ namespace MSVMHealthMonitor
             Region = new Region(path);
             if (oldRegion != null) oldRegion.Dispose();
             path.Dispose();
-            pen.Dispose();
             // Without the gradient the base background from base.OnPaint shows through.
             if (gradientModeEnabled)
             {

@@ -121,8 +121,6 @@ namespace MSVMHealthMonitor
         {
             base.OnPaint(e);
             Graphics graphics = e.Graphics;
-            
-            Pen myPen = new Pen(Color.Black);
 
             int boxHeight = Height;
             int boxWidth = Width;
@@ -225,7 +223,6 @@ namespace MSVMHealthMonitor
             this.Region = new Region(path);
             if (oldRegion != null) oldRegion.Dispose();
             path.Dispose();
-            myPen.Dispose();
             // The gradient is painted after the base paint, covering the whole client rectangle;
             // the region limits it to the rounded shape.
             if (gradientModeEnabled)

@@ -998,7 +998,6 @@ namespace MSVMHealthMonitor
         {
             base.OnPaint(e);
             Graphics formGraphics = e.Graphics;
-            Pen myPen = new System.Drawing.Pen(Color.Black);
             int radius = 10;
 
             //create rounded corners
@@ -1021,7 +1020,6 @@ namespace MSVMHealthMonitor
             formGraphics.FillRectangle(brush, new Rectangle(this.Width - 3, topPanel.Size.Height, 3, BottomPanel.Location.Y - topPanel.Height));
             brush.Dispose();
             mPath.Dispose();
-            myPen.Dispose();
         }
 
         public int getRefreshInterval()

@@ -111,9 +111,9 @@ namespace MSVMHealthMonitor
                 ulong ctrTotal = nd1.NetworkRx + nd1.NetworkTx;
 
                 //rates...
-                ulong rate_bytesRecv = getRateForPerformanceCounter(nd1.NetworkRx, nd1.timestamp_PerfTime2, nd1.timestamp_PerfTime1, (ulong)1000);
-                ulong rate_bytesSent = getRateForPerformanceCounter(nd1.NetworkTx, nd1.timestamp_PerfTime2, nd1.timestamp_PerfTime1, (ulong)1000);
-                ulong rate_total = getRateForPerformanceCounter(ctrTotal, nd1.timestamp_PerfTime2, nd1.timestamp_PerfTime1, (ulong)1000);
+                ulong rate_bytesRecv = getRateForPerformanceCounter(nd1.NetworkRx, nd1.timestamp_PerfTime2, nd1.timestamp_PerfTime1, 1000);
+                ulong rate_bytesSent = getRateForPerformanceCounter(nd1.NetworkTx, nd1.timestamp_PerfTime2, nd1.timestamp_PerfTime1, 1000);
+                ulong rate_total = getRateForPerformanceCounter(ctrTotal, nd1.timestamp_PerfTime2, nd1.timestamp_PerfTime1, 1000);
 
                 //convert to bits...
                 rate_bytesRecv *= 8;
@@ -211,8 +211,8 @@ namespace MSVMHealthMonitor
                 {
                     VMDisk diskAlert = (VMDisk)disk_list[disk];
 
-                    reads1 += getRateForPerformanceCounter(diskAlert.ReadBytes, diskAlert.timestamp_PerfTime2, diskAlert.timestamp_PerfTime1, (ulong)1000);
-                    writes1 += getRateForPerformanceCounter(diskAlert.WriteBytes, diskAlert.timestamp_PerfTime2, diskAlert.timestamp_PerfTime1, (ulong)1000);
+                    reads1 += getRateForPerformanceCounter(diskAlert.ReadBytes, diskAlert.timestamp_PerfTime2, diskAlert.timestamp_PerfTime1, 1000);
+                    writes1 += getRateForPerformanceCounter(diskAlert.WriteBytes, diskAlert.timestamp_PerfTime2, diskAlert.timestamp_PerfTime1, 1000);
                 }
 
                 vmHashTable["readsPerSec"] = reads1;
@@ -320,15 +320,15 @@ namespace MSVMHealthMonitor
 
             if (unit.Equals("MB"))
             {
-                ctt = (ctt * 1.0) / (1024.0 * 1024.0);
+                ctt = ctt / (1024.0 * 1024.0);
             }
             else if (unit.Equals("GB"))
             {
-                ctt = (ctt * 1.0) / (1024.0 * 1024.0 * 1024.0);
+                ctt = ctt / (1024.0 * 1024.0 * 1024.0);
             }
             else if (unit.Equals("TB"))
             {
-                ctt = (ctt * 1.0) / (1024.0 * 1024.0 * 1024.0 * 1024.0);
+                ctt = ctt / (1024.0 * 1024.0 * 1024.0 * 1024.0);
             }
 
             return Math.Round(ctt, 2).ToString();

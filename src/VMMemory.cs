@@ -84,9 +84,7 @@ namespace MSVMHealthMonitor
             get {
                 // Product of unit size and block count, e.g. 4096 blocks of "mb" gives 4096 *
                 // 1048576 = 4294967296 bytes; unchecked ulong math wraps on overflow.
-                ulong totalMemory = blockSize * numberOfBlocks;
-               
-                return totalMemory;
+                return blockSize * numberOfBlocks;
             }
         }
 
@@ -95,9 +93,7 @@ namespace MSVMHealthMonitor
             get {
                 // Weights the page counts by 1024, 2 and 1/256; the four-page and deposited counts
                 // are summed before the integer division, so remainders under 256 drop out.
-                ulong totalUsedMemory = (oneGPAPages * 1024) + (twoGPAPages * 2) + ((fourGPAPages + depositedPages) / 256);
-
-                return totalUsedMemory;
+                return (oneGPAPages * 1024) + (twoGPAPages * 2) + ((fourGPAPages + depositedPages) / 256);
             }
         }
 

@@ -242,8 +242,7 @@ namespace MSVMHealthMonitor
 		{
 			// The part after the first backslash is kept. When there is no backslash, IndexOf
 			// returns -1 and the whole id is returned unchanged.
-			string deviceId = deviceID.Substring(deviceID.IndexOf('\\') + 1);
-			return deviceId;
+			return deviceID.Substring(deviceID.IndexOf('\\') + 1);
 		}
 
 		public bool isThreadWaiting()
@@ -1882,8 +1881,8 @@ namespace MSVMHealthMonitor
 						vmHostDetails["cpuUtilization"]			= cpuUtilization;
 				
 						// cpu load percentage calculation
-						ulong timeSpentInNonVM						  = Convert.ToUInt64(cpu.PercentHypervisorRunTime);
-						ulong timeSpentInVM							  = Convert.ToUInt64(cpu.PercentGuestRunTime);
+						ulong timeSpentInNonVM						  = cpu.PercentHypervisorRunTime;
+						ulong timeSpentInVM							  = cpu.PercentGuestRunTime;
 						// Example: a hypervisor time of 300 and a guest time of 700 give 30.0 for
 						// the hypervisor and 70.0 for the guest. With no run time at all both are 0.
 						double totalTimeSpentInCPU					  = (timeSpentInNonVM + timeSpentInVM) == 0 ? 0 : (timeSpentInNonVM * 100.0) / (timeSpentInNonVM + timeSpentInVM);
@@ -2259,15 +2258,15 @@ namespace MSVMHealthMonitor
 			if(unit.Equals("MB"))
 			{
 				// Example: 5,000,000 with unit "MB" gives 4.77.
-				input							= (input*1)/1048576.0;
+				input							= input/1048576.0;
 			}
 			else if(unit.Equals("GB"))
 			{
-				input							= (input*1)/1073741824.0;
+				input							= input/1073741824.0;
 			}
 			else if(unit.Equals("TB"))
 			{
-				input							= (input*1)/1099511627776.0;
+				input							= input/1099511627776.0;
 			}
 			return							Math.Round(input, 2).ToString();	
 		}
