@@ -320,15 +320,15 @@ namespace MSVMHealthMonitor
 
             if (unit.Equals("MB"))
             {
-                ctt = ctt / (1024.0 * 1024.0);
+                ctt = ctt / MB;
             }
             else if (unit.Equals("GB"))
             {
-                ctt = ctt / (1024.0 * 1024.0 * 1024.0);
+                ctt = ctt / GB;
             }
             else if (unit.Equals("TB"))
             {
-                ctt = ctt / (1024.0 * 1024.0 * 1024.0 * 1024.0);
+                ctt = ctt / TB;
             }
 
             return Math.Round(ctt, 2).ToString();

@@ -2258,15 +2258,15 @@ namespace MSVMHealthMonitor
 			if(unit.Equals("MB"))
 			{
 				// Example: 5,000,000 with unit "MB" gives 4.77.
-				input							= input/1048576.0;
+				input							= input/MB;
 			}
 			else if(unit.Equals("GB"))
 			{
-				input							= input/1073741824.0;
+				input							= input/GB;
 			}
 			else if(unit.Equals("TB"))
 			{
-				input							= input/1099511627776.0;
+				input							= input/TB;
 			}
 			return							Math.Round(input, 2).ToString();	
 		}
