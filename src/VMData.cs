@@ -165,13 +165,13 @@ namespace MSVMHealthMonitor
                     ulong gRunTime1 = 0;
                     ulong hRunTime1 = 0;
                     int usage1 = 0;
-                    foreach (string cpuCore in cpu_list.Keys)
+                    foreach (string key in cpu_list.Keys)
                     {
-                        CPUCore cc1 = (CPUCore)cpu_list[cpuCore];
+                        CPUCore core = (CPUCore)cpu_list[key];
 
-                        gRunTime1 += cc1.GuestRunTime;
-                        hRunTime1 += cc1.HypervisorRunTime;
-                        usage1 += cc1.CpuUsage;
+                        gRunTime1 += core.GuestRunTime;
+                        hRunTime1 += core.HypervisorRunTime;
+                        usage1 += core.CpuUsage;
                     }
 
                     vmHashTable["cpuCores"] = cpu_list.Count;
@@ -207,12 +207,12 @@ namespace MSVMHealthMonitor
                 vmHashTable["totalStorage"] = totalStorage1;
                 vmHashTable["freeStorage"] = freeStorage1;
 
-                foreach (string disk in disk_list.Keys)
+                foreach (string key in disk_list.Keys)
                 {
-                    VMDisk diskAlert = (VMDisk)disk_list[disk];
+                    VMDisk disk = (VMDisk)disk_list[key];
 
-                    reads1 += getRateForPerformanceCounter(diskAlert.ReadBytes, diskAlert.timestamp_PerfTime2, diskAlert.timestamp_PerfTime1, 1000);
-                    writes1 += getRateForPerformanceCounter(diskAlert.WriteBytes, diskAlert.timestamp_PerfTime2, diskAlert.timestamp_PerfTime1, 1000);
+                    reads1 += getRateForPerformanceCounter(disk.ReadBytes, disk.timestamp_PerfTime2, disk.timestamp_PerfTime1, 1000);
+                    writes1 += getRateForPerformanceCounter(disk.WriteBytes, disk.timestamp_PerfTime2, disk.timestamp_PerfTime1, 1000);
                 }
 
                 vmHashTable["readsPerSec"] = reads1;
@@ -312,26 +312,26 @@ namespace MSVMHealthMonitor
             // leaves the byte count unchanged. The result is rounded to two places, so 5,000,000
             // with " MB" gives 4.77.
             unit = unit.Trim();
-            double ctt = Convert.ToDouble(ctr);
+            double value = Convert.ToDouble(ctr);
             if (unit.Equals("KB"))
             {
-                ctt = ctt / 1024.0;
+                value = value / 1024.0;
             }
 
             if (unit.Equals("MB"))
             {
-                ctt = ctt / MB;
+                value = value / MB;
             }
             else if (unit.Equals("GB"))
             {
-                ctt = ctt / GB;
+                value = value / GB;
             }
             else if (unit.Equals("TB"))
             {
-                ctt = ctt / TB;
+                value = value / TB;
             }
 
-            return Math.Round(ctt, 2).ToString();
+            return Math.Round(value, 2).ToString();
 
         }
 
@@ -342,32 +342,32 @@ namespace MSVMHealthMonitor
             {
                 md = value;
                 Hashtable mem_list = md.MemoryList;
-                ulong totalAllocateMemory = 0;
+                ulong usedMemory = 0;
                 ulong freeMemory = 0;
-                ulong totalAllocateMemory1 = 0;
+                ulong totalMemory = 0;
                 ulong dpages = 0;
                 ulong ppages = 0;
 
-                foreach (string mem in mem_list.Keys)
+                foreach (string key in mem_list.Keys)
                 {
-                    VMMemory memAlert = (VMMemory)mem_list[mem];
-                    totalAllocateMemory += memAlert.TotalUsedMemory;
-                    totalAllocateMemory1 += memAlert.TotalMemory;
-                    freeMemory += (memAlert.TotalMemory - memAlert.TotalUsedMemory);
+                    VMMemory mem = (VMMemory)mem_list[key];
+                    usedMemory += mem.TotalUsedMemory;
+                    totalMemory += mem.TotalMemory;
+                    freeMemory += (mem.TotalMemory - mem.TotalUsedMemory);
 
-                    dpages += memAlert.DepositedPages;
-                    ppages += memAlert.PhysicalPagesAllocated;
+                    dpages += mem.DepositedPages;
+                    ppages += mem.PhysicalPagesAllocated;
                 }
 
                 // Free memory is recomputed as total minus deposited pages at 4,096 bytes each,
                 // replacing the loop's sum. With 2,147,483,648 total and 262,144 pages, free is
                 // 1,073,741,824.
-                freeMemory = totalAllocateMemory1 - (dpages * 4 * 1024);
+                freeMemory = totalMemory - (dpages * 4 * 1024);
 
                 // Utilization is the deposited share, 50.00 in that example. An empty list gives
                 // 0/0, which is stored as NaN.
-                double mem_utilization = Math.Round(((double)(totalAllocateMemory1 - freeMemory) * 100.0) / totalAllocateMemory1, 2);
-                vmHashTable["totalMemory"] = totalAllocateMemory1;
+                double mem_utilization = Math.Round(((double)(totalMemory - freeMemory) * 100.0) / totalMemory, 2);
+                vmHashTable["totalMemory"] = totalMemory;
                 vmHashTable["memUtilization"] = mem_utilization;
                 vmHashTable["freeMemory"] = freeMemory;
             }
