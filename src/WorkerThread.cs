@@ -1893,15 +1893,15 @@ namespace MSVMHealthMonitor
 
 
 						HostDiskData disk						= vmhd.HostDisk;
-						ulong d1								= 0, d2 = 0, space = 0, size = 0;
+						ulong readRate								= 0, writeRate = 0, space = 0, size = 0;
 						foreach(LogicalDisk logDisk in disk.logicalDiskList)
 						{
 							space			= space + logDisk.FreeSpace;
 							size			= size + logDisk.Size;							
-							d1		 += getRateForPerformanceCounter(logDisk.DiskReadBytes,
+							readRate		 += getRateForPerformanceCounter(logDisk.DiskReadBytes,
 								logDisk.timestamp_PerfTime2,
 								logDisk.timestamp_PerfTime1, 10000000);
-							d2		 += getRateForPerformanceCounter(logDisk.DiskWriteBytes,
+							writeRate		 += getRateForPerformanceCounter(logDisk.DiskWriteBytes,
 								logDisk.timestamp_PerfTime2,
 								logDisk.timestamp_PerfTime1, 10000000);			
 						}
@@ -1909,10 +1909,10 @@ namespace MSVMHealthMonitor
 						vmHostDetails["totalStorage"]			= getDiskCounterForUnit(size, getDiskUnit(size)).ToString();
 						vmHostDetails["freeStorageUnit"]		= getDiskUnit(space);
 						vmHostDetails["totalStorageUnit"]		= getDiskUnit(size);
-						vmHostDetails["readsPerSec"]			= getDiskCounterForUnit(d1, getDiskUnit(d1));
-						vmHostDetails["writesPerSec"]			= getDiskCounterForUnit(d2, getDiskUnit(d2));
-						vmHostDetails["readsPerSecUnit"]		= getDiskUnitByRate(d1, "B/s");
-						vmHostDetails["writesPerSecUnit"]		= getDiskUnitByRate(d2, "B/s");
+						vmHostDetails["readsPerSec"]			= getDiskCounterForUnit(readRate, getDiskUnit(readRate));
+						vmHostDetails["writesPerSec"]			= getDiskCounterForUnit(writeRate, getDiskUnit(writeRate));
+						vmHostDetails["readsPerSecUnit"]		= getDiskUnitByRate(readRate, "B/s");
+						vmHostDetails["writesPerSecUnit"]		= getDiskUnitByRate(writeRate, "B/s");
 
 						HostMemoryData mem						= vmhd.HostMemory;
 						vmHostDetails["totalMemory"]			= getDiskCounterForUnit(mem.TotalSpace, getDiskUnit(mem.TotalSpace)).ToString();
