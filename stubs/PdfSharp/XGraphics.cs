@@ -1,10 +1,12 @@
 // Stand-in for the GDI+ build of PDFsharp's drawing members that ReportForm calls: an XGraphics
 // draws either on a System.Drawing.Graphics (the preview and the printout) or on a PDF page of
-// the served package PDFsharp 6.2.4. Positions and sizes are in points, text stands on its
-// baseline, as in PDFsharp.
+// the served package PDFsharp 6.2.4. Positions and sizes are in points on a PDF page and in the
+// preview (1 1/3 pixels at the screen's 96 dpi), and in hundredths of an inch on a printer's page;
+// text stands on its baseline, as in PDFsharp.
 extern alias PdfSharpCore;
 
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using PdfSharp.Pdf;
@@ -128,6 +130,12 @@ namespace PdfSharp.Drawing
         public static XGraphics FromGraphics(Graphics graphics, XSize size)
         {
             graphics.PageUnit = GraphicsUnit.Point;
+            // A printer's Graphics has the printer's resolution, finer than the screen's 96 dpi.
+            // Mono draws its page in points whatever PageUnit says but honours a transform, so
+            // 0.72 of a point makes one unit a hundredth of an inch, as the PaperSize counts. The
+            // scale is set, not added: Mono hands the same Graphics to every page of a print job.
+            if (graphics.DpiX > 96)
+                graphics.Transform = new Matrix(0.72f, 0, 0, 0.72f, 0, 0);
             return new XGraphics(graphics, null);
         }
 

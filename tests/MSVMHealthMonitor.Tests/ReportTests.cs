@@ -100,11 +100,16 @@ namespace MSVMHealthMonitor.Tests
                 PrintPageEventArgs args;
                 do
                 {
-                    using (Bitmap page = new Bitmap(100, 1500))
+                    // At a printer's 300 dpi the page counts as a printer's. Mono still draws a bitmap
+                    // at 96 pixels an inch, so the paper's 10.70 inches end at 1,027 pixels, and a row
+                    // that falls off the paper shows below them.
+                    using (Bitmap page = new Bitmap(300, 1500))
                     {
+                        page.SetResolution(300, 300);
                         args = new PrintPageEventArgs(Graphics.FromImage(page), new Rectangle(0, 0, 827, 1070), new Rectangle(0, 0, 827, 1070), new PageSettings());
                         printPage.Invoke(report, new object[] { null, args });
                         Assert.True(Inked(page), "printed page " + (printed + 1) + " is blank");
+                        Assert.False(Inked(page.Clone(new Rectangle(0, 1027, 300, 473), page.PixelFormat)), "printed page " + (printed + 1) + " runs off the paper");
                     }
                     printed++;
                 } while (args.HasMorePages && printed < 10);
